@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Caterpie : MonoBehaviour {
+
+    public static string Move1, Move2, Move3, Move4;
+
+    /// <summary>
+    /// Loads the saved moves. Only an empty slot 1 is defaulted, to Tackle, and saved.
+    /// </summary>
+    private void Awake ()
+    {
+        Move1 = PlayerPrefs.GetString(this.ToString() + "Move1");
+        Move2 = PlayerPrefs.GetString(this.ToString() + "Move2");
+        Move3 = PlayerPrefs.GetString(this.ToString() + "Move3");
+        Move4 = PlayerPrefs.GetString(this.ToString() + "Move4");
+
+        if (Move1 == "")
+            Move1 = "Tackle";
+
+        PlayerPrefs.SetString(this.ToString() + "Move1", Move1);
+    }
+}

@@ -1,0 +1,14 @@
+namespace DigitalOpus.MB.Core
+{
+	/// <summary>
+	/// preserve_current_lightmapping is 0 and is the default value.
+	/// </summary>
+	public enum MB2_LightmapOptions
+	{
+		preserve_current_lightmapping,
+		ignore_UV2,
+		copy_UV2_unchanged,
+		generate_new_UV2_layout,
+		copy_UV2_unchanged_to_separate_rects
+	}
+}

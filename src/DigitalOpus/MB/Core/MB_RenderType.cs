@@ -1,0 +1,11 @@
+namespace DigitalOpus.MB.Core
+{
+	/// <summary>
+	/// meshRenderer is 0, so it is what an unset field holds.
+	/// </summary>
+	public enum MB_RenderType
+	{
+		meshRenderer,
+		skinnedMeshRenderer
+	}
+}

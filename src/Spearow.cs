@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Starts with Tackle, then learns moves at levels 15 and 25.
+/// </summary>
+public class Spearow: MonoBehaviour {
+
+	public static string Move1;
+	public static string Move2;
+	public static string Move3;
+	public static string Move4;
+	
+	void Awake()
+	{
+		Move1 = PlayerPrefs.GetString(this.ToString()+"Move1");
+		Move2 = PlayerPrefs.GetString(this.ToString()+"Move2");
+		Move3 = PlayerPrefs.GetString(this.ToString()+"Move3");
+		Move4 = PlayerPrefs.GetString(this.ToString()+"Move4");
+		
+		if(Move1 == string.Empty)
+			Move1 = "Tackle";
+		PlayerPrefs.SetString(this.ToString()+"Move1", Move1);
+	}
+	
+	public void Grow(int lvl)
+	{
+		switch(lvl)
+		{
+		case 15:
+			Move2 = "Attack";
+			PlayerPrefs.SetString(this.ToString()+"Move2", Move2);
+			break;
+		case 25:
+			Move3 = "Aerial Ace";
+			PlayerPrefs.SetString(this.ToString()+"Move3", Move3);
+			break;
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Three slots are defaulted and saved; Rapid Spin arrives at exactly level 25.
+/// </summary>
+public class Wartortle: MonoBehaviour{
+
+	public static string Move1;
+	public static string Move2;
+	public static string Move3;
+	public static string Move4;
+	
+	void Awake()
+	{
+		Move1 = PlayerPrefs.GetString(this.ToString()+"Move1");
+		Move2 = PlayerPrefs.GetString(this.ToString()+"Move2");
+		Move3 = PlayerPrefs.GetString(this.ToString()+"Move3");
+		Move4 = PlayerPrefs.GetString(this.ToString()+"Move4");
+		
+		if(Move1 == string.Empty)
+			Move1 = "Tackle";
+		if(Move2 == string.Empty)
+			Move2 = "Bubble";
+		if(Move3 == string.Empty)
+			Move3 = "Water Gun";
+		PlayerPrefs.SetString(this.ToString()+"Move1", Move1);
+		PlayerPrefs.SetString(this.ToString()+"Move2", Move2);
+		PlayerPrefs.SetString(this.ToString()+"Move3", Move3);
+		}
+	
+	public void Grow(int lvl)
+	{
+		switch(lvl)
+			{
+			case 25:
+				Move4 = "Rapid Spin";
+				PlayerPrefs.SetString(this.ToString()+"Move4", Move4);
+				break;
+			}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty script; no moves or growth are defined here.
+/// </summary>
+public class Weedle : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
