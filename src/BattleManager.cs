@@ -70,7 +70,7 @@ public class BattleManager : Photon.MonoBehaviour {
 
     public void BattleChanger(int i)
     {
-        PlayerPrefs.SetInt("Battle", i);
+        PlayerPrefs.SetInt("BattleSong", i);
     }
 
     void Spawn()

@@ -53,9 +53,9 @@ public class BattleMoveList : Photon.MonoBehaviour
   }
   else
   {
-   // Turn order. The lower-level creature moves first. On equal levels, the higher of enemy Damage
-   // against local Attack goes first. On a full tie, the player holding the "First" property moves
-   // first.
+   // Turn order. The lower-level creature moves first. On equal levels, the one with the lower
+   // Attack moves first (both clients compare the same two stats). On a full tie, the player holding
+   // the "First" property moves first.
    if (p.currentPokemonClass.Level < CurrentEnemyPokemonClass.Level)
    {
     // The local player moves first. UseMove then starts EnemyAttack, which plays the opponent's
@@ -70,19 +70,19 @@ public class BattleMoveList : Photon.MonoBehaviour
    }
    else if (p.currentPokemonClass.Level == CurrentEnemyPokemonClass.Level)
    {
-    if (CurrentEnemyPokemonClass.Damage > p.currentPokemonClass.Attack)
+    if (CurrentEnemyPokemonClass.Attack > p.currentPokemonClass.Attack)
     {
      UseMove(id);
     }
-    else if (CurrentEnemyPokemonClass.Damage < p.currentPokemonClass.Attack)
+    else if (CurrentEnemyPokemonClass.Attack < p.currentPokemonClass.Attack)
     {
      StartCoroutine(WaitAttack2(id));
     }
-    else if (CurrentEnemyPokemonClass.Damage == p.currentPokemonClass.Attack)
+    else if (CurrentEnemyPokemonClass.Attack == p.currentPokemonClass.Attack)
     {
-     // Only the presence of the key matters here, not its value. So both clients settle the tie
-     // the same way only if exactly one of them holds "First".
-     if (PhotonNetwork.player.customProperties.ContainsKey("First"))
+     // The player whose "First" is true (the challenger, set in AcceptBattle) moves first; it
+     // is reset to false after each battle.
+     if (PhotonNetwork.player.customProperties["First"] is bool && (bool)PhotonNetwork.player.customProperties["First"])
      {
       UseMove(id);
      }

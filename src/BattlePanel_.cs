@@ -205,7 +205,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 
 		yield return null;
 
-		float mx = ZPlayerPrefs.GetFloat (pl.currentPokemon + "MaxHealth");
+		float mx = PokemonStats.MaxHealth (pl.currentPokemon, ZPlayerPrefs.GetInt (pl.currentPokemon + "Level"));
 		int pot = SIS.DBManager.GetPlayerData ("potion").AsInt;
 		int suppot = SIS.DBManager.GetPlayerData ("superpotion").AsInt;
 		int extpot = SIS.DBManager.GetPlayerData ("extremepotion").AsInt;

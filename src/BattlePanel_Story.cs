@@ -76,6 +76,7 @@ public class BattlePanel_Story : MonoBehaviour
         M = FindObjectOfType<Manager>();
         aS = FindObjectOfType<Audio_Story>();
         MIU = GetComponent<MoveImageUpdater>();
+        e = FindObjectOfType<Executer>();
         // mL is hidden in the Inspector, so it is normally found by this scene search rather than
         // assigned by hand.
         if (mL == null)

@@ -590,7 +590,7 @@ public class BattlePlayer : Photon.MonoBehaviour
 
     #region End Battle
 
-    public IEnumerator ReturnFromBattle(int i) // BATTLE ENDER 0 LOSE 1 WIN
+    public IEnumerator ReturnFromBattle(int i) // BATTLE ENDER 2 LOSE 1 WIN
     {
         EnemyPV = null; // To prevent being unable to challenge this player for a little bit after battle
         ML.bttleTxt.text = string.Empty;
@@ -1389,7 +1389,7 @@ public class BattlePlayer : Photon.MonoBehaviour
             BattleSong = PlayerPrefs.GetInt("BattleSong");
             if (BackgroundSong == 0)
             {
-                PlayerPrefs.SetInt("BackgroundSong", 1);
+                PlayerPrefs.SetInt("Background", 1);
                 BackgroundSong = 1;
             }
             if (BattleSong == 0)

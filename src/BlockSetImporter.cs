@@ -12,6 +12,9 @@ public static class BlockSetImporter
     /// </summary>
     public static int[] newIndices;
 
+    // IDs taken so far by the loaded sets (ID 0 included) while a catalogue is read.
+    private static int loadedCount;
+
     public static BlockSet[] ReadBlockSet(BinaryReader reader)
     {
         int version = reader.ReadInt32();
@@ -28,6 +31,7 @@ public static class BlockSetImporter
         // Entry 0 maps 0 to 0, so ID 0 keeps its meaning. Saved IDs then run consecutively across
         // all sets from 1.
         List<int> newIndices = new List<int>(256) { 0 };
+        loadedCount = 1;
         Dictionary<string, BlockSet> resources = GetAllBlockSet();
         int blockSetCount = reader.ReadInt32();
         BlockSet[] blockSet = new BlockSet[blockSetCount];
@@ -56,14 +60,15 @@ public static class BlockSetImporter
     {
         string blockSetName = reader.ReadString();
 
-        BlockSet blockSet = resources[blockSetName];
+        BlockSet blockSet;
+        resources.TryGetValue(blockSetName, out blockSet);
         if (blockSet == null)
         {
             Debug.Log($"Error: BlockSet {blockSetName} is not found.");
         }
 
-        // The offset counts entries so far, so a block found at position p in this set gets p +
-        // offset. A name not found maps to 0.
+        // The offset counts the loaded blocks of the sets before, so a block found at position p in
+        // this set gets p + offset. A name not found, or a set not found, maps to 0.
         int offset = newIndices.Count;
         int blockCount = reader.ReadInt32();
         for (int i = 0; i < blockCount; i++)
@@ -71,7 +76,7 @@ public static class BlockSetImporter
             string blockType = reader.ReadString();
             string blockName = reader.ReadString();
 
-            int index = BlockSet.FindBlockIndex(blockSet.GetBlocks(), blockName);
+            int index = blockSet == null ? -1 : BlockSet.FindBlockIndex(blockSet.GetBlocks(), blockName);
             if (index == -1)
             {
                 newIndices.Add(0);
@@ -81,6 +86,8 @@ public static class BlockSetImporter
                 newIndices.Add(index + offset);
             }
         }
+        if (blockSet != null)
+            loadedCount += blockSet.Count;
         return blockSet;
     }
 

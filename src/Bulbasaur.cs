@@ -5,8 +5,7 @@ public class Bulbasaur : MonoBehaviour {
     public static string Move1, Move2, Move3, Move4;
 
     /// <summary>
-    /// Reads use this.ToString() keys, but slot 1 is written under the literal key
-    /// "BulbasaurMove1". The two meet only when ToString yields that text.
+    /// Reads and writes use this.ToString() keys.
     /// </summary>
     void Awake()
     {
@@ -18,7 +17,7 @@ public class Bulbasaur : MonoBehaviour {
         if (Move1 == "")
             Move1 = "Tackle";
 
-        PlayerPrefs.SetString("BulbasaurMove1", Move1);
+        PlayerPrefs.SetString(this.ToString() + "Move1", Move1);
     }
 
     /// <summary>

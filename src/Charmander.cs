@@ -9,7 +9,7 @@ public class Charmander : MonoBehaviour {
 
     /// <summary>
     /// Enemies fill the shared move list by level. Companions load their saves, and slot 1 is
-    /// written under the literal "CharmanderMove1" key.
+    /// written back under the same key.
     /// </summary>
     void Awake()
     {
@@ -30,7 +30,7 @@ public class Charmander : MonoBehaviour {
             if (Move1 == "")
                 Move1 = "Scratch";
 
-            PlayerPrefs.SetString("CharmanderMove1", Move1);
+            PlayerPrefs.SetString(this.ToString() + "Move1", Move1);
         }
     }
 

@@ -28,6 +28,7 @@ public class EnemyPokemon : MonoBehaviour {
   /// </summary>
   void Awake() {
     thisName = transform.name;
+    sceneName = SceneManager.GetActiveScene().name;
 
     CH = GetComponent<CurrentHealth>();
 

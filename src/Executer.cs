@@ -420,7 +420,7 @@ public class Executer : MonoBehaviour {
 				p.currentPokemonGO.SendMessage("Tackle");
 				break;
 			case "Sludge":
-				MyHitType = PokemonType.Physic;
+				MyHitType = PokemonType.Poison;
 				Base = 65;
 				M.SFX.PlayOneShot(aS.Hit1);
 				p.currentPokemonGO.SendMessage("Tackle");
@@ -497,10 +497,8 @@ public class Executer : MonoBehaviour {
 				EnemyBase = 30;
 				M.SFX.PlayOneShot(aS.Punch);
 				#region "Double"
-				// In this fallback the "Tackle" message goes to the player's Pokémon object, not
-				// the enemy's.
 				if(mL.CurrentEnemyPokemon == "Mankey")		{ currentEnemyAnimation.Play("mankey_lowkick", -1, 0f);				}
-				else	{	p.currentPokemonGO.SendMessage("Tackle"); }
+				else	{	mL.CurrentEnemyPokemonGO.SendMessage("Tackle"); }
 				#endregion
 				break;
 			case "Karate Chop":
@@ -509,7 +507,7 @@ public class Executer : MonoBehaviour {
 				M.SFX.PlayOneShot(aS.Punch);
 				#region "Double"
 				if(mL.CurrentEnemyPokemon == "Mankey")		{ currentEnemyAnimation.Play("mankey_karatechop", -1, 0f);				}
-				else	{	p.currentPokemonGO.SendMessage("Tackle"); }
+				else	{	mL.CurrentEnemyPokemonGO.SendMessage("Tackle"); }
 				#endregion
 				break;
 			case "Ember":
@@ -837,6 +835,11 @@ public class Executer : MonoBehaviour {
 		// The +2 keeps every landed hit at least about 2 before the type factor.
 		float pre_dmg 	= level3 * attack * EnemyBase + 2;
 		float dmg 		= 1;
+		if(EnemyHitType == EnemyType)
+		{
+			// It is a same type move
+			dmg = 1.5f;
+		}
 		// Each factor draws its own random roll in [0.85, 1.0]. At 200% the factor lies between
 		// 1.7 and 2.0, so the example pre_dmg of 6.8 becomes 11.56 to 13.6, which rounds to a loss
 		// of 12 to 14 health.
@@ -845,14 +848,6 @@ public class Executer : MonoBehaviour {
 		// At 50% the factor is 0.425 to 0.5. With pre_dmg 6.8 the hit rounds to 3.
 		float dmg4 		= dmg * .5f * UnityEngine.Random.Range(0.85f, 1.0f);
 		#endregion
-		
-		// dmg is set to 1.5 here, but dmg2 to dmg4 were already computed from dmg = 1 above. The
-		// damage applied below therefore does not include this 1.5.
-		if(EnemyHitType == EnemyType)
-		{
-			// It is a same type move
-			dmg = 1.5f;
-		}
 		
 		// Only the player's first type is read on this path, because ExecuteMove routes here only
 		// when MyType2 is None. Types with no case here (None, Ground, Dark, Dragon, Ice, Physic)
@@ -1022,6 +1017,11 @@ public class Executer : MonoBehaviour {
 		float attack 	= mL.CurrentEnemyPokemonClass.Attack / p.currentPokemonClass.Defense;
 		float pre_dmg 	= level3 * attack * EnemyBase + 2;
 		float dmg 		= 1;
+		if(EnemyHitType == EnemyType)
+		{
+			// It is a same type move
+			dmg = 1.5f;
+		}
 		// The dual tables use five graded factors, each with its own 0.85-1.0 roll: dmg2 4x, dmg3
 		// 2x, dmg4 1x, dmg5 0.5x, dmg6 0.25x. With the example pre_dmg of 6.8, a 400% hit is 23.12
 		// to 27.2, which rounds to 23 to 27.
@@ -1031,12 +1031,6 @@ public class Executer : MonoBehaviour {
 		float dmg5 		= dmg * .5f * UnityEngine.Random.Range(0.85f, 1.0f);
 		float dmg6 		= dmg * .25f * UnityEngine.Random.Range(0.85f, 1.0f);
 		#endregion
-		
-		if(EnemyHitType == EnemyType)
-		{
-			// It is a same type move
-			dmg = 1.5f;
-		}
 		
 		switch(MyType)
 		{
@@ -1681,18 +1675,15 @@ public class Executer : MonoBehaviour {
 		float attack 	= p.currentPokemonClass.Attack / mL.CurrentEnemyPokemonClass.Defense;
 		float pre_dmg 	= level3 * attack * Base + 2;
 		float dmg 		= 1;
-		float dmg2 		= dmg * 2 * UnityEngine.Random.Range(0.85f, 1.0f);
-		float dmg3 		= dmg * 1 * UnityEngine.Random.Range(0.85f, 1.0f);
-		float dmg4 		= dmg * .5f * UnityEngine.Random.Range(0.85f, 1.0f);
-		#endregion
-		
-		// As in DealDamage, this 1.5 is set after dmg2 to dmg4 were computed, so it does not reach
-		// the damage applied below.
 		if(MyHitType == MyType)
 		{
 			// It is a same type move
 			dmg = 1.5f;
 		}
+		float dmg2 		= dmg * 2 * UnityEngine.Random.Range(0.85f, 1.0f);
+		float dmg3 		= dmg * 1 * UnityEngine.Random.Range(0.85f, 1.0f);
+		float dmg4 		= dmg * .5f * UnityEngine.Random.Range(0.85f, 1.0f);
+		#endregion
 		
 		switch(EnemyType)
 		{
@@ -1854,18 +1845,17 @@ public class Executer : MonoBehaviour {
 		float attack 	= p.currentPokemonClass.Attack / mL.CurrentEnemyPokemonClass.Defense;
 		float pre_dmg 	= level3 * attack * Base + 2;
 		float dmg 		= 1;
+		if(MyHitType == MyType)
+		{
+			// It is a same type move
+			dmg = 1.5f;
+		}
 		float dmg2 		= dmg * 4 * UnityEngine.Random.Range(0.85f, 1.0f);
 		float dmg3 		= dmg * 2 * UnityEngine.Random.Range(0.85f, 1.0f);
 		float dmg4 		= dmg * 1 * UnityEngine.Random.Range(0.85f, 1.0f);
 		float dmg5 		= dmg * .5f * UnityEngine.Random.Range(0.85f, 1.0f);
 		float dmg6 		= dmg * .25f * UnityEngine.Random.Range(0.85f, 1.0f);
 		#endregion
-		
-		if(MyHitType == MyType)
-		{
-			// It is a same type move
-			dmg = 1.5f;
-		}
 		
 		switch(EnemyType)
 		{

@@ -31,6 +31,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 
 	Map _map;
 	void Start () {
+		scene = SceneManager.GetActiveScene();
 		// GetRandomPlant walks flora in this order, so the least likely plants are tested first.
 		System.Array.Sort(flora, RandomBlock.Compare);
 
@@ -92,6 +93,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 	private void GenerateTerrain(Map map, int cx, int cy, int cz) {
 		var chunk = map.GetChunkInstance(cx, cy, cz);
 		var origin = new Vector3i(cx, cy, cz).Mul(Chunk.SIZE);
+		caveNoise.Compute(origin);
 		for(int i = 0; i < 32 * 32 * 32; ++i) {
 			int y = origin.y + BlockIndex.GetY(i);
 			// Noise values of 0.30 or less stay empty and form caves.

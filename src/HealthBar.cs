@@ -25,12 +25,12 @@ public class HealthBar : MonoBehaviour {
 	void Awake()
 	{
 		sceneName = SceneManager.GetActiveScene ().name;
-		// Scene names "1", "3" and "Battle" decide which data source the bar reads.
+		// Scene names "1", "3" and "Multicraft" decide which data source the bar reads.
 		if (sceneName == "1")
 			ml = FindObjectOfType<One> ();
 		if (sceneName == "3")
 			ml3 = FindObjectOfType<Three> ();
-		if (sceneName == "Battle") {
+		if (sceneName == "Multicraft") {
 			ML = FindObjectOfType<BattleMoveList> ();
 
 			// Keeps the last enabled BattlePlayer found.
@@ -98,7 +98,7 @@ public class HealthBar : MonoBehaviour {
 				LevelText.text = " Lvl : " + ml3ml.CurrentEnemyPokemonClass.Level;
 			}
 		}
-		if (sceneName == "Battle") {
+		if (sceneName == "Multicraft") {
 			if (Option == T.Mine) {
 				HealthText.text = ML.Stat_.currentVal + "/" + ML.Stat_.maxVal;
 				LevelText.text = " Lvl : " + P.currentPokemonClass.Level;

@@ -88,9 +88,11 @@ public class Manager : MonoBehaviour
 		switch (Loader.SceneName())
 		{
 			case "Outside":
-				// Unlike the other scenes, no fallback name is written for "Spot" here, so it must
-				// already name an object in this scene. Otherwise GameObject.Find returns null and
-				// the next line throws.
+				if (string.IsNullOrEmpty(PlayerPrefs.GetString("Spot")))
+				{
+					PlayerPrefs.SetString("Spot", "CenterReturn");
+				}
+
 				var sPos = GameObject.Find(PlayerPrefs.GetString("Spot"));
 				CenterReturnSpot = sPos.transform;
 				break;

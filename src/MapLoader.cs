@@ -15,11 +15,19 @@ public static class MapLoader
 		string blockSetPath = Path.Combine(folderPath, "BlockSet.bytes");
 		string mapPath = Path.Combine(folderPath, "Map.bytes");
 
+		BlockSet[] blockSet;
 		using (FileStream stream = File.Open(blockSetPath, FileMode.Open))
 		using (BinaryReader binaryReader = new BinaryReader(stream))
 		{
-			BlockSet[] blockSet = BlockSetImporter.ReadBlockSet(binaryReader);
+			blockSet = BlockSetImporter.ReadBlockSet(binaryReader);
 			MapManager.instance.SetBlockSet(blockSet);
+		}
+
+		// An unknown catalogue version gives no block sets and no ID table: the map stays empty.
+		if (blockSet == null)
+		{
+			Directory.Delete(folderPath, true);
+			return;
 		}
 
 		using (FileStream stream = File.Open(mapPath, FileMode.Open))

@@ -213,16 +213,16 @@ public class MoveExecuter : MonoBehaviour {
 		float p4 = (p2 * p3 * EnemyBase) + 2;
 
         float dmgmlt = 1; 
+		if (EnemyHitType == EnemyType)
+		{
+			dmgmlt = 1.5f;
+		}
         // Each multiplier draws its own random factor in [0.85, 1]. For example, M2 lies in [1.7,
         // 2], so 5.2 * M2 rounds to 9 or 10.
         float M2 = (dmgmlt * 2) * Random.Range (0.85f, 1f);
 		float M1 = (dmgmlt * 1) * Random.Range (0.85f, 1f);
 		float M0_5 = (dmgmlt * 0.5f) * Random.Range (0.85f, 1f);
 
-		if (EnemyHitType == EnemyType)
-		{
-			dmgmlt = 1.5f;
-		}
 		// The branches are checked in order, so a type listed in two lists takes the first one
 		// that matches.
 		switch(MyType)
@@ -435,6 +435,10 @@ public class MoveExecuter : MonoBehaviour {
 		float p4 = (p2 * p3 * EnemyBase) + 2;
 
 		float dmgmlt = 1; 
+		if (EnemyHitType == EnemyType)
+		{
+			dmgmlt = 1.5f;
+		}
 		// The 4x and 0.25x multipliers exist only for dual types. For example, with p4 = 5.2, M4
 		// in [3.4, 4] gives 18 to 21 damage.
 		float M4 = (dmgmlt * 4) * Random.Range (0.85f, 1f);
@@ -443,10 +447,6 @@ public class MoveExecuter : MonoBehaviour {
 		float M0_5 = (dmgmlt * 0.5f) * Random.Range (0.85f, 1f);
 		float M0_25 = (dmgmlt * 0.25f) * Random.Range (0.85f, 1f);
 
-		if (EnemyHitType == EnemyType)
-		{
-			dmgmlt = 1.5f;
-		}
 
 
 
@@ -1351,14 +1351,14 @@ public class MoveExecuter : MonoBehaviour {
 		float p4 = (p2 * p3 * Base) + 2;
 
 		float dmgmlt = 1; 
-		float M2 = (dmgmlt * 2) * Random.Range (0.85f, 1f);
-		float M1 = (dmgmlt * 1) * Random.Range (0.85f, 1f);
-		float M0_5 = (dmgmlt * 0.5f) * Random.Range (0.85f, 1f);
-
 		if (MyHitType == MyType)
 		{
 			dmgmlt = 1.5f;
 		}
+		float M2 = (dmgmlt * 2) * Random.Range (0.85f, 1f);
+		float M1 = (dmgmlt * 1) * Random.Range (0.85f, 1f);
+		float M0_5 = (dmgmlt * 0.5f) * Random.Range (0.85f, 1f);
+
 		switch(EnemyType)
 		{
 		case PokemonType.Fire:
@@ -1568,16 +1568,16 @@ public class MoveExecuter : MonoBehaviour {
 		float p4 = (p2 * p3 * Base) + 2;
 
 		float dmgmlt = 1; 
+		if (MyHitType == MyType)
+		{
+			dmgmlt = 1.5f;
+		}
 		float M4 = (dmgmlt * 4) * Random.Range (0.85f, 1f);
 		float M2 = (dmgmlt * 2) * Random.Range (0.85f, 1f);
 		float M1 = (dmgmlt * 1) * Random.Range (0.85f, 1f);
 		float M0_5 = (dmgmlt * 0.5f) * Random.Range (0.85f, 1f);
 		float M0_25 = (dmgmlt * 0.25f) * Random.Range (0.85f, 1f);
 
-		if (MyHitType == MyType)
-		{
-			dmgmlt = 1.5f;
-		}
 		switch(EnemyType)
 		{
 		case PokemonType.Fire:

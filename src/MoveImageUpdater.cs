@@ -120,7 +120,7 @@ public class MoveImageUpdater : MonoBehaviour {
             case "Teleport":
                 i = Normal;
                 break;
-            case "Solarbeam":
+            case "Solar Beam":
                 i = Grass;
                 break;
             case "Rock Throw":

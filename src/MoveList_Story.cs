@@ -234,6 +234,7 @@ public class MoveList_Story : MonoBehaviour
 		// error when no such method exists.
 		PokemonStats.instance.SendMessage("X" + CurrentEnemyPokemon + "Stats", CurrentEnemyPokemonClass);
 		// Uses the first HealthBar found on the opponent or its children.
+		EnemyBar = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>();
 		Stat_.bar_enemy = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>().Bar;
 		// The bar is set to the opponent's max health after the stats message has run.
 		Stat_.CH_E(CurrentEnemyPokemonGO.GetComponent<CurrentHealth>().maxHealth);
@@ -292,8 +293,7 @@ public class MoveList_Story : MonoBehaviour
 		PokemonStats.instance.SendMessage("X" + CurrentEnemyPokemon + "Stats", CurrentEnemyPokemonClass);
 
 		Stat_.bar_enemy = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>().Bar;
-		// EnemyBar is kept as a field here, unlike in the wild setup, which only sets
-		// Stat_.bar_enemy.
+		// EnemyBar is kept as a field here, as in the wild setup.
 		EnemyBar = CurrentEnemyPokemonGO.GetComponentInChildren<HealthBar>();
 		Stat_.bar_enemy = EnemyBar.Bar;
 		Stat_.CH_E(E.enemyCH.maxHealth);

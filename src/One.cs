@@ -424,12 +424,12 @@ public class One : MonoBehaviour {
       float atkOverDef = (CurrentEnemyPokemonClass.Attack / currentPokemonClass.Defense);
       float dam = (part1 * atkOverDef * EnemyBase + 2);
       float A = 1;
+      if (EnemyHitType == EnemyType){A = 1.5f;}
       // Each multiplier has its own roll in 0.85..1. With dam 5.2, B rounds to 9 or 10, C to 4 or
       // 5 and D to 2 or 3.
       float B = A * 2 * UnityEngine.Random.Range(0.85f, 1);
       float C = A * 1 * UnityEngine.Random.Range(0.85f, 1);
       float D = A * 0.5f * UnityEngine.Random.Range(0.85f, 1);
-      if (EnemyHitType == EnemyType){A = 1.5f;}
 
       // Lists are checked strongest first and each hit returns. Only the first list that names T
       // applies. A T in no list, such as None, calls HealthDealer with nothing.
@@ -600,7 +600,7 @@ public class One : MonoBehaviour {
                 }
 
             if (T == PokemonType.Rock || T == PokemonType.Bug || T == PokemonType.Dark){
-            HealthDealer("Enemy","Subtract",Mathf.RoundToInt(dam * D));
+            HealthDealer("Me","Subtract",Mathf.RoundToInt(dam * D));
             }
             break;
 
@@ -676,6 +676,7 @@ public class One : MonoBehaviour {
       float atkOverDef = (CurrentEnemyPokemonClass.Attack / currentPokemonClass.Defense);
       float dam = (part1 * atkOverDef * EnemyBase + 2);
       float A = 1;
+      if (EnemyHitType == EnemyType){A = 1.5f;}
       // B to F stand for 4, 2, 1, 0.5 and 0.25, each with its own 0.85..1 roll. With dam 5.2, B
       // gives 18 to 21 and F gives 1.
       float B = A * 4 * UnityEngine.Random.Range(0.85f, 1);
@@ -683,7 +684,6 @@ public class One : MonoBehaviour {
       float D = A * 1 * UnityEngine.Random.Range(0.85f, 1);
       float E = A * 0.5f * UnityEngine.Random.Range(0.85f, 1);
       float F = A * 0.25f * UnityEngine.Random.Range(0.85f, 1);
-      if (EnemyHitType == EnemyType){A = 1.5f;}
 
       switch(MyType){
         case PokemonType.Fire:
@@ -1699,12 +1699,12 @@ public class One : MonoBehaviour {
       float atkOverDef = (currentPokemonClass.Attack / CurrentEnemyPokemonClass.Defense);
       float dam = (part1 * atkOverDef * Base + 2);
       float A = 1;
+      if (MyHitType == MyType){A = 1.5f;}
       float B = A * 2 * UnityEngine.Random.Range(0.85f, 1);
       float C = A * 1 * UnityEngine.Random.Range(0.85f, 1);
       float D = A * 0.5f * UnityEngine.Random.Range(0.85f, 1);
       // Damage to the enemy goes through HealthDealer("Enemy"), which runs CheckHealth(2) at once.
       // Damage to the player is only checked later, from EnemyAttack.
-      if (MyHitType == MyType){A = 1.5f;}
 
       switch(EnemyType){
         case PokemonType.Fire:
@@ -1948,12 +1948,12 @@ public class One : MonoBehaviour {
       float atkOverDef = (currentPokemonClass.Attack / CurrentEnemyPokemonClass.Defense);
       float dam = (part1 * atkOverDef * Base + 2);
       float A = 1;
+      if (MyHitType == MyType){A = 1.5f;}
       float B = A * 4 * UnityEngine.Random.Range(0.85f, 1);
       float C = A * 2 * UnityEngine.Random.Range(0.85f, 1);
       float D = A * 1 * UnityEngine.Random.Range(0.85f, 1);
       float E = A * 0.5f * UnityEngine.Random.Range(0.85f, 1);
       float F = A * 0.25f * UnityEngine.Random.Range(0.85f, 1);
-      if (MyHitType == MyType){A = 1.5f;}
 
       switch(EnemyType){
         case PokemonType.Fire:

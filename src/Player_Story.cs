@@ -216,6 +216,16 @@ public class Player_Story : MonoBehaviour
         PlayerPrefs.SetFloat("PlayerZ4", single2);
     }
 
+    private void SavePosition5()
+    {
+        float single = base.transform.position.x;
+        float single1 = base.transform.position.y;
+        float single2 = base.transform.position.z;
+        PlayerPrefs.SetFloat("PlayerX5", single);
+        PlayerPrefs.SetFloat("PlayerY5", single1);
+        PlayerPrefs.SetFloat("PlayerZ5", single2);
+    }
+
     /// <summary>
     /// Writes a monster name into slot 1 to 6, both to storage and to the field. Any other slot
     /// number is ignored, and an existing entry is overwritten.
@@ -740,7 +750,7 @@ public class Player_Story : MonoBehaviour
                 {
                     // A name without a case shows no model and does not update the health bar or
                     // the types. MoveChecker still runs.
-                    base.print("Pokemon was not added under CheckPokemon()!!");
+                    print("Pokemon was not added under CheckPokemon()!!");
                     break;
                 }
         }
@@ -1301,7 +1311,7 @@ public class Player_Story : MonoBehaviour
                     }
                     else
                     {
-                        base.print("nope");
+                        print("nope");
                     }
                 }
                 else if (str == "Slot3")
@@ -2957,7 +2967,7 @@ public class Player_Story : MonoBehaviour
         float single5 = ZPlayerPrefs.GetFloat(this.Slot6 + "Health");
         if (Loader.SceneName() == "Outside")
         {
-            this.q = PlayerPrefs.GetString("LastCenter");
+            this.q = PlayerPrefs.GetString("Spot");
             if (!string.IsNullOrEmpty(this.q))
             {
                 // GameObject.Find needs an active object with this exact name, so saved centre
@@ -3081,9 +3091,9 @@ public class Player_Story : MonoBehaviour
         else
         {
             // In the other scenes, the scene number is added to every key, for example
-            // "LastCenter2" and "PlayerX2".
+            // "Spot2" and "PlayerX2".
             int i = PlayerPrefs.GetInt("Scene");
-            this.q = PlayerPrefs.GetString(string.Concat("LastCenter", i));
+            this.q = PlayerPrefs.GetString(string.Concat("Spot", i));
             if (!string.IsNullOrEmpty(this.q))
             {
                 this.t = GameObject.Find(this.q).transform;

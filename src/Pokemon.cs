@@ -43,6 +43,7 @@ public class Pokemon : MonoBehaviour {
 	{
 		leveledUp = false;
 		thisName = transform.name;
+		sceneName = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 		CH = GetComponent<CurrentHealth>();
 		// A missing key reads as 0, which is treated as a new creature starting at level 5.
 		Level = ZPlayerPrefs.GetInt(thisName + "Level");
@@ -52,6 +53,8 @@ public class Pokemon : MonoBehaviour {
 			Level = 5;
 			ZPlayerPrefs.SetInt(thisName + "Level", Level);		
 		}
+		curXP = ZPlayerPrefs.GetFloat(thisName + "CURXP");
+		maxXP = PokemonStats.MaxXp(Level);
 		
 		
 		// PokemonStats receives a message named after this creature, for example "PikachuStats",
@@ -105,8 +108,6 @@ public class Pokemon : MonoBehaviour {
 		
 		if(f == 0)
 			f = d;
-		// sceneName is never assigned in the shown code, so neither branch runs unless it is set
-		// elsewhere.
 		if(sceneName == "1")
 		{
 			

@@ -14,10 +14,11 @@ public class PokemonStats : MonoBehaviour {
     static Dictionary<string, int> statTable;
 
 	/// <summary>
-	/// DontDestroyOnLoad keeps this object alive when a new scene loads. Awake does not assign
-	/// instance; only the Instance getter does.
+	/// DontDestroyOnLoad keeps this object alive when a new scene loads. Awake assigns instance,
+	/// as the Instance getter does.
 	/// </summary>
 	void Awake(){
+		instance = this;
 		DontDestroyOnLoad (gameObject);
 	}
 

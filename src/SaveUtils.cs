@@ -4,11 +4,13 @@ using UnityEngine;
 
 public static class SaveUtils
 {
-	private static readonly string _7zPath = @"C:\Program Files\7-Zip\7z.exe";
+	// The 7-Zip program: environment variable SEVENZIP, else "7z" from the PATH (Debian's p7zip-full).
+	private static readonly string _7zPath = Environment.GetEnvironmentVariable("SEVENZIP") ?? "7z";
 	private static readonly string savesPath = Application.dataPath + "/Saves/";
 
 	public static string[] GetSaves()
 	{
+		Directory.CreateDirectory(savesPath);
 		return Directory.GetFiles(savesPath, "*.7z");
 	}
 
