@@ -3256,8 +3256,8 @@ public class BattleExecuter : MonoBehaviour {
 				cH.StartCoroutine(cH.BodyDamage());
 				if (cH.currentHealth <= 0f)
 				{
-					// On the local side the faint check happens here directly. The battle panel is
-					// not re-enabled on this path; CheckHealth(1) does that.
+					// On the local side the faint check happens here directly, and only here. The
+					// battle panel is not re-enabled on this path.
 					StartCoroutine(Die(1));
 				}
 			}
@@ -3294,9 +3294,9 @@ public class BattleExecuter : MonoBehaviour {
 	{
 		if (i == 1)
 		{
+			// A fainted creature's Die(1) was already started by HealthDealer when the damage landed.
 			if (cH.currentHealth <= 0f)
 			{
-				StartCoroutine(Die(1));
 			}
 			else
 			{

@@ -108,10 +108,9 @@ public class BattleMoveList : Photon.MonoBehaviour
   // check.
   yield return new WaitForSeconds(2f);
   // If the local creature fainted, the local move never runs, and "Ready" is not reset on this
-  // path.
+  // path. HealthDealer has already started the faint (Die(1)) when the damage landed.
   if (E.cH.currentHealth <= 0)
   {
-   StartCoroutine(E.Die(1));
   }
   else
   {
@@ -259,11 +258,10 @@ public class BattleMoveList : Photon.MonoBehaviour
  public IEnumerator EnemyAttack(int seconds)
  {
   yield return new WaitForSeconds((float)seconds);
-  // A fainted enemy gets no reply move. Die(2) is the enemy-side faint, and Die(1) in WaitAttack2
-  // is the local one.
+  // A fainted enemy gets no reply move. Its faint (Die(2)) was already started by HealthDealer
+  // through CheckHealth(2) when the damage landed.
   if(E.enemyCH.currentHealth <= 0)
   {
-   StartCoroutine(E.Die(2));
   }
   else
   {

@@ -77,6 +77,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 	/// </summary>
 	void OnEnable(){
 		FightOpen ();
+		CancelInvoke ("CheckStatus");
 		InvokeRepeating ("CheckStatus", 0, 1f);
 	}
 

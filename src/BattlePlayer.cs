@@ -593,6 +593,7 @@ public class BattlePlayer : Photon.MonoBehaviour
     public IEnumerator ReturnFromBattle(int i) // BATTLE ENDER 2 LOSE 1 WIN
     {
         EnemyPV = null; // To prevent being unable to challenge this player for a little bit after battle
+        bp.CancelInvoke("CheckStatus"); // The panel's status check reads EnemyPV
         ML.bttleTxt.text = string.Empty;
         ui.blk.color = Color.black;
         ui.blk.CrossFadeAlpha(1, 1, false);

@@ -41,10 +41,7 @@ public class Biomes : MonoBehaviour
     {
         Delete();
         if (scenery != null)
-        {
             spawned = Instantiate(scenery, transform.position, transform.rotation);
-            spawned.SetActive(true);
-        }
         return spawned;
     }
 

@@ -69,7 +69,7 @@ public static class BlockSetImporter
 
         // The offset counts the loaded blocks of the sets before, so a block found at position p in
         // this set gets p + offset. A name not found, or a set not found, maps to 0.
-        int offset = newIndices.Count;
+        int offset = loadedCount;
         int blockCount = reader.ReadInt32();
         for (int i = 0; i < blockCount; i++)
         {

@@ -133,9 +133,9 @@ public class CharacterCollider : MonoBehaviour
                 if (blockInFrontOfPokemon.IsSolid())
                 {
                     // These three wood blocks are never stepped onto; the character stays blocked.
-                    if (blockInFrontOfPokemon.block.name == "Dark Wood" ||
-                        blockInFrontOfPokemon.block.name == "Birch Wood" ||
-                        blockInFrontOfPokemon.block.name == "Light Wood")
+                    if (blockInFrontOfPokemon.block.name == "Darkwood" ||
+                        blockInFrontOfPokemon.block.name == "Birchwood" ||
+                        blockInFrontOfPokemon.block.name == "LightWood")
                     {
                         return;
                     }

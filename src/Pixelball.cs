@@ -60,6 +60,7 @@ public class Pixelball : MonoBehaviour {
                         break;
                 }
                 //End of pokeballs
+                return;
             }
             else
             {
@@ -84,6 +85,7 @@ public class Pixelball : MonoBehaviour {
                                 break;
                         }
                         //End of pokeballs
+                        return;
                     }
                     else
                     {
@@ -108,6 +110,7 @@ public class Pixelball : MonoBehaviour {
                                         break;
                                 }
                                 //End of pokeballs
+                                return;
                             }
                             else
                             {
@@ -132,6 +135,7 @@ public class Pixelball : MonoBehaviour {
                                                 break;
                                         }
                                         //End of pokeballs
+                                        return;
                                     }
                                 }
                             }

@@ -225,6 +225,8 @@ public class SkinPanel : MonoBehaviour
 
         #region Dude2
 
+        if (c == "Dude2")
+        {
         if (DBManager.isPurchased("dude2"))
         {
             BuyButton.interactable = false;
@@ -235,6 +237,7 @@ public class SkinPanel : MonoBehaviour
         {
             BuyButton.interactable = true;
             EquipButton.interactable = false;
+        }
         }
 
         #endregion

@@ -70,10 +70,10 @@ public class SpawningArea : Photon.MonoBehaviour {
                             // (0.6, 200, -0.4) becomes local (0.3, 100, -0.2) before this
                             // transform applies.
                             SpawnVector = transform.TransformPoint(SpawnVector * 0.5f);
+                        pokemon.GetComponent<PokemonMovement>().thisName = name;
                             PhotonNetwork.Instantiate(name, SpawnVector, transform.rotation, 0);
 
                             P.currentPokemonAmt++;
-                        pokemon.GetComponent<PokemonMovement>().thisName = name;
                     }
 
                 }
@@ -110,11 +110,11 @@ public class SpawningArea : Photon.MonoBehaviour {
 
                 SpawnVector = new Vector3(rx, 200f, rz);
                 SpawnVector = transform.TransformPoint(SpawnVector * 0.5f);
+                p.GetComponent<PokemonMovement>().thisName = name;
                 Instantiate(p, SpawnVector, transform.rotation);
 
                 P.currentPokemonAmt++;
                 
-                p.GetComponent<PokemonMovement>().thisName = name;
             }
 
         }

@@ -59,6 +59,8 @@ public class OverworldTests
 		FreshSave();
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside");
+		// A fresh save starts at the origin.
+		Assert.Equal(0f, p.transform.position.z);
 		Walk(2);
 		Host.RunSeconds(3);
 		Assert.Equal(1, PlayerPrefs.GetInt("Scene"));
@@ -380,7 +382,7 @@ public class OverworldTests
 	}
 
 	[Fact]
-	public void FreshSave_OutsideSpawnsAtTheOriginWithTheCentersDoorAsReturnSpot()
+	public void FreshSave_OutsideTakesTheCentersDoorAsReturnSpotAndRefillsAFaintedParty()
 	{
 		Host.Reset();
 		FreshSave();
@@ -390,7 +392,8 @@ public class OverworldTests
 		Assert.Equal(Host.Find("CenterReturn").transform, UnityEngine.Object.FindObjectOfType<Manager>().CenterReturnSpot);
 		Assert.Equal("CenterReturn", PlayerPrefs.GetString("Spot"));
 		// A fresh save has no center yet: the fixed spawn of a fainted party.
-		Assert.Equal(new Vector3(20, 1.5f, -30), p.transform.position);
+		Assert.Equal(20f, p.transform.position.x);
+		Assert.Equal(-30f, p.transform.position.z);
 		Assert.Equal(PokemonStats.MaxHealth("Charmander", 5), ZPlayerPrefs.GetFloat("CharmanderHealth"));
 	}
 

@@ -372,4 +372,224 @@ public class VoxelTests
 		Assert.Equal(V(14, 12, 12), pos);
 		Assert.True(cast(new Vector3(16.5f, 11.5f, 10.5f), Vector3.forward).IsEmpty());
 	}
+
+	[Fact]
+	public void Collision_WildCreatureStepsUpRockButNotDarkwood()
+	{
+		Host.Reset();
+		Load("Game");
+		UnityEngine.Object.FindObjectOfType<FlatMapGenerator>().enabled = false;
+		Floor(10, 0, 9, 0, 9);
+		Put(5, 11, 2, Blocks.darkwood);
+		Put(5, 11, 6, Blocks.rock);
+		CharacterCollider[] wild = { Capsule("WildA", new Vector3(3.5f, 11f, 2.5f), "Pokemon"), Capsule("WildB", new Vector3(3.5f, 11f, 6.5f), "Pokemon") };
+		foreach (CharacterCollider c in wild)
+		{
+			c.gameObject.AddComponent<CharacterMotor>();
+			c.transform.rotation = Quaternion.Euler(0, 90, 0);
+		}
+		Host.Run(1);
+
+		for (int i = 0; i < 90; i++)
+		{
+			foreach (CharacterCollider c in wild)
+				c.Move(new Vector3(0.05f, 0, 0));
+			Host.Frame();
+		}
+
+		Assert.Equal(11f, wild[0].transform.position.y, 2);
+		Assert.True(wild[1].transform.position.y >= 12f);
+	}
+
+	static VoxelPlayer SmallWorld(bool spawning = true)
+	{
+		Load("Game", 32);
+		UnityEngine.Object.FindObjectOfType<FlatMapGenerator>().flora = new RandomBlock[0];
+		VoxelPlayer vp = UnityEngine.Object.FindObjectOfType<VoxelPlayer>();
+		vp.transform.position = new Vector3(16, 50, 16);
+		UnityEngine.Object.FindObjectOfType<SpawningArea>().enabled = spawning;
+		return vp;
+	}
+
+	[Fact]
+	public void Creatures_SpawnAroundThePlayerUpToMaxAndLandOnTheGround()
+	{
+		Host.Reset();
+		VoxelPlayer vp = SmallWorld();
+
+		Host.RunSeconds(12);
+
+		GameObject[] wild = GameObject.FindGameObjectsWithTag("Pokemon");
+		Assert.Equal(vp.maxPokemon, wild.Length);
+		Assert.Equal(vp.maxPokemon, vp.currentPokemonAmt);
+		foreach (GameObject w in wild)
+		{
+			Assert.Equal(w.name.Replace("(Clone)", ""), w.GetComponent<PokemonMovement>().thisName);
+			float y = w.transform.position.y;
+			Assert.True(y < 100 && y == Mathf.Round(y), w.name + " at " + w.transform.position);
+		}
+		Host.RunSeconds(3);
+		Assert.Equal(vp.maxPokemon, GameObject.FindGameObjectsWithTag("Pokemon").Length);
+	}
+
+	[Fact]
+	public void RaycastCollider_LiftsItselfOverTheCreatureItHits()
+	{
+		Host.Reset();
+		SmallWorld(false);
+		Host.Run(1);
+		GameObject wild = new GameObject("Wild");
+		wild.transform.position = new Vector3(16.5f, 55f, 16.5f);
+		wild.AddComponent<BoxCollider>();
+		wild.AddComponent<CharacterMotor>();
+		GameObject probe = new GameObject("Probe");
+		probe.transform.position = new Vector3(16.5f, 55.2f, 16.5f);
+		probe.AddComponent<BoxCollider>();
+		probe.AddComponent<Rigidbody>().useGravity = false;
+		probe.AddComponent<RaycastCollider>();
+
+		Host.Run(3);
+
+		Assert.Equal(new Vector3(16.5f, 56f, 16.5f), probe.transform.position);
+		Assert.Contains("[log] moved Wildby raycoll", Host.Lines);
+	}
+
+	[Fact]
+	public void Creatures_WanderThenExpireAndLowerTheCount()
+	{
+		Host.Reset();
+		VoxelPlayer vp = SmallWorld(false);
+		Host.Run(1);
+		GameObject wild = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Bulbasaur"), new Vector3(10, 50, 10), Quaternion.identity);
+		wild.GetComponent<PokemonMovement>().timer = 5;
+		vp.currentPokemonAmt = 1;
+
+		Host.RunSeconds(2);
+		Assert.True(Vector3.Distance(new Vector3(10, 50, 10), wild.transform.position) > 1);
+		Assert.True(wild.GetComponent<Animator>().GetBool("Walk"));
+
+		Host.RunSeconds(3.5f);
+		Assert.True(wild == null);
+		Assert.Equal(0, vp.currentPokemonAmt);
+	}
+
+	[Fact]
+	public void Capture_ABallRollsOnceByTheCreaturesTier()
+	{
+		Host.Reset();
+		SmallWorld(false);
+		Host.Run(1);
+		var pairs = new List<KeyValuePair<GameObject, GameObject>>();
+		for (int i = 0; i < 40; i++)
+		{
+			Vector3 at = new Vector3(300 + 4 * i, 90, 300);
+			GameObject wild = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Charmander"), at, Quaternion.identity);
+			wild.GetComponent<PokemonMovement>().thisName = "Charmander";
+			GameObject ball = new GameObject("Pixelball");
+			ball.transform.position = at;
+			ball.AddComponent<SphereCollider>();
+			ball.AddComponent<Rigidbody>().useGravity = false;
+			GameObject particles = new GameObject("Particles");
+			particles.transform.SetParent(ball.transform, false);
+			particles.SetActive(false);
+			ball.AddComponent<Pixelball>().ParticlePrefab = particles;
+			pairs.Add(new KeyValuePair<GameObject, GameObject>(wild, ball));
+		}
+
+		Host.RunSeconds(4);
+
+		// a Pixelball on a rare creature catches when a roll of 0..119 is at most 30
+		int caught = pairs.Count(p => !p.Key.activeSelf);
+		Assert.InRange(caught, 4, 20);
+		foreach (var p in pairs)
+			Assert.Equal(!p.Key.activeSelf, p.Value != null);
+	}
+
+	[Fact]
+	public void WalkAndLook_JoystickMovesThePlayerAndTheMouseTurnsTheView()
+	{
+		Host.Reset();
+		SmallWorld(false);
+		Host.Run(1);
+		GameObject player = Host.Find("Player");
+		Transform cam = Host.Find("Main Camera").transform;
+		Vector3 start = player.transform.position;
+
+		UltimateJoystick.SetPosition("Movement", new Vector2(0, 1));
+		Input.SetAxis("Mouse X", 1);
+		Host.RunSeconds(1);
+		UltimateJoystick.ReleaseAll();
+
+		Assert.True(player.transform.position.z > start.z + 1);
+		Assert.True(player.GetComponent<Animator>().GetBool("Walk"));
+		Assert.True(cam.localEulerAngles.y > 10);
+	}
+
+	[Fact]
+	public void HUD_PauseScreenWhileTimeIsFrozenAndResumeButton()
+	{
+		Host.Reset();
+		SmallWorld(false);
+		Host.Run(1);
+		GameObject gui = Host.Find("GUI");
+		Assert.True(gui.GetComponent<GameGUI>().enabled);
+
+		GameState.IsPause = true;
+		Host.Run(1);
+		Assert.False(gui.GetComponent<GameGUI>().enabled);
+		Assert.True(gui.GetComponent<PauseGUI>().enabled);
+
+		GUI.PressNext("Resume");
+		gui.GetComponent<PauseGUI>().SendMessage("OnGUI");
+		Host.Run(1);
+		Assert.True(gui.GetComponent<GameGUI>().enabled);
+		Assert.False(gui.GetComponent<PauseGUI>().enabled);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void Props_FireworksShowThreeRocketsInTurnAndTheExplosionPushes()
+	{
+		Host.Reset();
+		SmallWorld(false);
+		Host.Run(1);
+		Transform fireworks = Host.Find("Fireworks").transform;
+		Func<int> shown = () => Enumerable.Range(0, fireworks.childCount).Count(i => fireworks.GetChild(i).gameObject.activeSelf);
+
+		Assert.Equal(1, shown());
+		Host.RunSeconds(1.6f);
+		Assert.Equal(2, shown());
+		Host.RunSeconds(1.5f);
+		Assert.Equal(3, shown());
+		Host.RunSeconds(1.5f);
+		Assert.Equal(2, shown());
+		Assert.True(Host.Find("Debris").GetComponent<Rigidbody>().velocity.y > 0);
+	}
+
+	[Fact]
+	public void MeshBuildUtils_AppendsTurnedFacesToTheBuilder()
+	{
+		Host.Reset();
+		ChunkMeshBuilder b = new ChunkMeshBuilder(2);
+		Vector3[] top = { new Vector3(0, 1, 0), new Vector3(0, 1, 1), new Vector3(1, 1, 1), new Vector3(1, 1, 0) };
+		Rect tile = new Rect(0, 0, 0.5f, 0.5f);
+
+		b.AddFaceIndices(1);
+		b.AddVertices(top, new Vector3(3, 4, 5), BlockDirection.Right);
+		b.AddFaceNormal(Vector3.up);
+		b.AddYFaceTexCoords(tile, BlockDirection.Left);
+		b.AddFaceIndices(1);
+		b.AddVertices(top, Vector3.zero);
+		b.AddNormals(new[] { Vector3.forward, Vector3.forward, Vector3.forward, Vector3.forward }, BlockDirection.Backward);
+		b.AddFaceTexCoords(tile);
+		b.AddFaceIndices(-1);
+
+		Assert.Equal(new[] { 0, 1, 2, 0, 2, 3, 4, 5, 6, 4, 6, 7 }, b.indices[1]);
+		Assert.Empty(b.indices[0]);
+		Assert.Equal(8, b.normals.Count);
+		Assert.Equal(8, b.texCoords.Count);
+		Assert.Equal(new Vector3(3, 5, 6), b.vertices[0]);
+		Assert.Equal(new Vector2(0, 0.5f), b.texCoords[0]);
+		Assert.Equal(Vector3.back, b.normals[4]);
+	}
 }

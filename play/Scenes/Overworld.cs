@@ -61,8 +61,8 @@ public static class OverworldScenes
 		// ---- player ----
 		GameObject pgo = Obj("Player", null, Vector3.zero);
 		pgo.tag = "Player";
-		Rigidbody rb = pgo.AddComponent<Rigidbody>();
-		rb.useGravity = false;
+		// The area is flat: the player keeps its height (no gravity to settle on the ground).
+		pgo.AddComponent<Rigidbody>().useGravity = false;
 		CapsuleCollider cc = pgo.AddComponent<CapsuleCollider>();
 		cc.height = 2; cc.radius = 0.5f;
 		Animator playerAnim = pgo.AddComponent<Animator>();

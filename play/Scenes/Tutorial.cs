@@ -107,7 +107,7 @@ static class TutorialScenes
 		p.tag = "Player";
 		var rb = p.AddComponent<Rigidbody>();
 		rb.useGravity = false;
-		p.AddComponent<CapsuleCollider>();
+		p.AddComponent<CapsuleCollider>().center = new Vector3(0, 1, 0);
 		var model = Add<Animator>("Model", p.transform);
 		var origin = Go("Origin", p.transform, pos + new Vector3(0, 1.6f, 0));
 		Cam(camName, origin.transform, true);
@@ -282,7 +282,7 @@ static class TutorialScenes
 		var ft = fight.transform;
 		var ml = fight.AddComponent<MoveList>();
 		ml.Stat_ = Stats(ft);
-		ml.EnemyLevel = 3;
+		ml.EnemyLevel = 2;
 		ml.Move1 = ml.Move2 = ml.Move3 = ml.Move4 = "";
 		ml.EnemyMove1 = "Acid";
 		ml.EnemyMove2 = ml.EnemyMove3 = ml.EnemyMove4 = "";

@@ -41,7 +41,7 @@ public static class VoxelScenes
 
 		GameObject debris = Obj("Debris", null, new Vector3(66, 51, 64));
 		debris.AddComponent<BoxCollider>();
-		debris.AddComponent<Rigidbody>();
+		debris.AddComponent<Rigidbody>().useGravity = false;
 		debris.AddComponent<ExplodeForce>();
 
 		Obj("VoxelReport", null, Vector3.zero).AddComponent<VoxelReport>();

@@ -695,7 +695,8 @@ public static class PhotonNetwork
         {
             KeyValuePair<byte, object[]> m;
             if (!inbox.TryDequeue(out m)) break;
-            Handle(m.Key, m.Value);
+            try { Handle(m.Key, m.Value); }
+            catch (Exception e) { Debug.LogException(e); }
         }
 
         int every = Math.Max(1, 60 / Math.Max(1, sendRateOnSerialize));

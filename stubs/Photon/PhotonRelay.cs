@@ -13,6 +13,7 @@ public sealed class PhotonRelay : IDisposable
     public static void Run(int port)
     {
         PhotonRelay relay = Start(port);
+        relay.verbose = true;
         Console.WriteLine("[relay] listening on 127.0.0.1:" + relay.Port);
         relay.acceptThread.Join();
     }
@@ -66,6 +67,7 @@ public sealed class PhotonRelay : IDisposable
     TcpListener listener;
     Thread acceptThread;
     volatile bool stopped;
+    bool verbose;
     readonly object sync = new object();
     readonly List<Peer> peers = new List<Peer>();
     readonly Dictionary<string, RoomState> rooms = new Dictionary<string, RoomState>();
@@ -285,6 +287,11 @@ public sealed class PhotonRelay : IDisposable
         }
     }
 
+    void Log(string line)
+    {
+        if (verbose) Console.WriteLine("[relay] " + line);
+    }
+
     static string Key(string version, string name) { return version + "\u0001" + name; }
 
     static void Merge(Hashtable into, Hashtable props)
@@ -310,6 +317,7 @@ public sealed class PhotonRelay : IDisposable
         var players = new List<object>();
         foreach (Peer o in r.Actors.Values) players.Add(new object[] { o.Actor, o.Name, o.Props });
         p.Send(PhotonWire.Joined, r.Name, p.Actor, r.Master, players.ToArray(), r.Props, r.MaxPlayers, r.Open, r.Visible, created);
+        Log("'" + p.Name + "' " + (created ? "created" : "joined") + " room " + r.Name + " (version " + r.Version + ") as actor " + p.Actor + ", " + r.Actors.Count + " player(s)");
         foreach (Peer o in r.Actors.Values)
             if (o != p) o.Send(PhotonWire.PlayerJoined, p.Actor, p.Name, p.Props);
         foreach (Buffered b in r.Buffer)
@@ -331,6 +339,7 @@ public sealed class PhotonRelay : IDisposable
                 foreach (int a in r.Actors.Keys) { r.Master = a; break; }
             foreach (Peer o in r.Actors.Values) o.Send(PhotonWire.PlayerLeft, p.Actor, r.Master);
         }
+        Log("'" + p.Name + "' left room " + r.Name + ", " + r.Actors.Count + " player(s) left" + (r.Actors.Count > 0 ? ", master is actor " + r.Master : ""));
         p.Actor = 0;
         SendRoomLists(r.Version);
     }

@@ -18,7 +18,7 @@ namespace UnityEngine
 		internal static int defer;
 
 		internal sealed class Invocation { public Component owner; public string method; public double time; public float repeat; }
-		internal sealed class Callbacks { public Action update, fixedUpdate, lateUpdate; }
+		internal sealed class Callbacks { public Action update, fixedUpdate, lateUpdate, onGUI; }
 
 		internal static void Register(Component c)
 		{
@@ -166,7 +166,7 @@ namespace UnityEngine
 		{
 			if (c.m_Callbacks != null) return c.m_Callbacks;
 			Callbacks cb = new Callbacks();
-			cb.update = Bind(c, "Update"); cb.fixedUpdate = Bind(c, "FixedUpdate"); cb.lateUpdate = Bind(c, "LateUpdate");
+			cb.update = Bind(c, "Update"); cb.fixedUpdate = Bind(c, "FixedUpdate"); cb.lateUpdate = Bind(c, "LateUpdate"); cb.onGUI = Bind(c, "OnGUI");
 			return c.m_Callbacks = cb;
 		}
 		static Action Bind(Component c, string name)
@@ -269,10 +269,10 @@ namespace UnityEngine
 				Component c = components[i];
 				if (!Live(c)) continue;
 				Callbacks cb = CallbacksOf(c);
-				Action a = which == 0 ? cb.fixedUpdate : which == 1 ? cb.update : cb.lateUpdate;
+				Action a = which == 0 ? cb.fixedUpdate : which == 1 ? cb.update : which == 2 ? cb.lateUpdate : cb.onGUI;
 				if (a == null) continue;
 				try { a(); }
-				catch (Exception e) { Report(e, c.GetType().Name + (which == 0 ? ".FixedUpdate" : which == 1 ? ".Update" : ".LateUpdate")); }
+				catch (Exception e) { Report(e, c.GetType().Name + (which == 0 ? ".FixedUpdate" : which == 1 ? ".Update" : which == 2 ? ".LateUpdate" : ".OnGUI")); }
 			}
 		}
 

@@ -23,10 +23,14 @@ namespace UnityEngine
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		}
 
+		// Adds a shown line (may be called from other threads, e.g. network callbacks).
 		public static void Print(string line)
 		{
-			Lines.Add(line);
-			if (Output != null) Output(line);
+			lock (Lines)
+			{
+				Lines.Add(line);
+				if (Output != null) Output(line);
+			}
 		}
 
 		// Destroys everything in the scene (no callbacks); keeps scene builders and Resources; clears time, input, coroutines, lines.
@@ -119,6 +123,7 @@ namespace UnityEngine
 			UnityEngine.AI.NavMeshAgent.StepAll(Time.deltaTime);
 			Coroutines.Resume(0);
 			Engine.RunUpdates(2);
+			Engine.RunUpdates(3); // OnGUI
 			Coroutines.Resume(1);
 			Engine.RunDestroys();
 			Scenes.ProcessPending();

@@ -100,7 +100,7 @@ namespace UnityEngine
 			GameObject srcGo = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
 			if (srcGo == null)
 			{
-				Object copy = (Object)original.MemberwiseClone();
+				Object copy = original is Material ? new Material((Material)original) : (Object)original.MemberwiseClone();
 				copy.m_InstanceId = ++s_NextId;
 				copy.m_Name = original.m_Name + "(Clone)";
 				return copy;

@@ -1,5 +1,4 @@
-// Stand-in for Unity's physics (UnityEngine.Physics, Collider types, Rigidbody, CharacterController; host engine, not rebuilt):
-// axis-aligned bounds from the transforms, gravity and velocity integrated each fixed step, trigger/collision messages.
+// Stand-in for Unity's physics (Physics, Colliders, Rigidbody, CharacterController; host engine, not rebuilt): box bounds, gravity, trigger/collision messages.
 using System;
 using System.Collections.Generic;
 
