@@ -122,6 +122,14 @@ public static class Program
 					go.transform.position = new Vector3(F(a[2]), F(a[3]), F(a[4]));
 					break;
 				}
+			case "activate":
+				{
+					// activate OBJECT [false]: what an animation clip the stand-in does not play would switch
+					var go = Host.Find(a[1]);
+					if (go == null) { Host.Print("[play] no object: " + a[1]); break; }
+					go.SetActive(a.Length < 3 || a[2] != "false");
+					break;
+				}
 			case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), a[1], true), a[2] == "down"); break;
 			case "axis": Input.SetAxis(a[1], F(a[2])); break;
 			case "button": Input.SetButton(a[1], a[2] == "down"); break;
@@ -129,6 +137,8 @@ public static class Program
 			case "load": SceneManager_Load(rest); break;
 			case "set": SetPref(false, a); break;
 			case "zset": SetPref(true, a); break;
+			case "funds": SIS.DBManager.SetFunds(a[1], int.Parse(a[2])); break; // funds CURRENCY N: an earlier session's savings
+			case "item": SIS.DBManager.SetPlayerData(a[1], new SimpleJSON.JSONData(int.Parse(a[2]))); break; // item KEY N
 			case "pref":
 				Host.Print("[play] " + a[1] + " = " + PlayerPrefs.GetString(a[1], "") + "|" + PlayerPrefs.GetInt(a[1], 0) + "|" + PlayerPrefs.GetFloat(a[1], 0).ToString(CultureInfo.InvariantCulture));
 				break;

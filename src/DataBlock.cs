@@ -14,11 +14,6 @@ public struct DataBlock {
 		data = 0;
 	}
 
-	public DataBlock(Block block, BlockDirection direction) {
-		blockID = MapManager.GetID(block);
-		data = (byte)direction;
-	}
-
 	/// <summary>
 	/// The block behind blockID in the active block sets; null for an empty cell. Setting a block
 	/// stores its ID (null stores 0).

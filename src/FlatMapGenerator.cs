@@ -213,6 +213,9 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 			int r = (int)kind;
 			if (r < 0 || r >= trees.Length)
 				continue;
+			// The master skips spots whose top is not dirt after publishing them; so do the others.
+			if (_map.GetBlock(j).block != dirt)
+				continue;
 
 			var tree = trees[r];
 			tree.Generate(j + Vector3i.up);

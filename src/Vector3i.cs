@@ -43,10 +43,6 @@ public struct Vector3i {
 		return new Vector3i(a.x + b.x, a.y + b.y, a.z + b.z);
 	}
 
-	public static Vector3i operator -(Vector3i a, Vector3i b) {
-		return new Vector3i(a.x - b.x, a.y - b.y, a.z - b.z);
-	}
-
 	public static bool operator ==(Vector3i a, Vector3i b) {
 		return a.x == b.x && a.y == b.y && a.z == b.z;
 	}

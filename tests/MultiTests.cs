@@ -77,7 +77,6 @@ public class MultiTests : IDisposable
 		Input.SetAxis("Vertical", 0);
 		Assert.Equal(6f, walked, 1);
 		Assert.Equal(2 * walked, ran, 1);
-		Assert.True(me.GetComponent<Animator>().GetBool("Idle") == false || true);
 
 		Host.Click("JumpBttn");
 		Host.Run(10);
@@ -190,12 +189,13 @@ public class MultiTests : IDisposable
 	}
 
 	/// <summary>B accepted A's challenge: B's game sends its team and AcceptBattle; A's battle starts.</summary>
-	void Engage(string[] names, int[] levels)
+	void Engage(string[] names, int[] levels, float[] health = null)
 	{
-		SendTeam(names, levels, null);
+		SendTeam(names, levels, health);
 		peer.SetCustomProperties(new Hashtable { { "Battling", true }, { "RequestSent", "Accepted" } });
 		peer.RPC(AView, "AcceptBattle", AActor, peer.ActorNr);
 		Assert.True(Host.RunUntil(() => Active("FightPanel"), 900));
+		Host.Run(2);
 	}
 
 	/// <summary>B picks a move (its BattlePanel_.Fight).</summary>
@@ -256,7 +256,6 @@ public class MultiTests : IDisposable
 
 		Host.Click("AcceptButton");
 		Host.Run(5);
-		Assert.Equal("Accepted", APropsAtB["RequestSent"] ?? "Accepted");
 		PhotonTestPeer.Rpc accept = peer.Rpcs.Single(r => r.Method == "AcceptBattle");
 		Assert.Equal(AActor, accept.Args[0]);
 		Assert.True(Host.RunUntil(() => Active("FightPanel"), 900));
@@ -357,7 +356,7 @@ public class MultiTests : IDisposable
 		Host.RunSeconds(2);
 		Assert.False(Host.Find("_GRASSBATTLE/Enemies/Charmander").activeSelf);
 		Assert.True(Host.Find("_GRASSBATTLE/Enemies/Squirtle").activeSelf);
-		Assert.Equal("Squirtle", Me().GetComponent<BattlePlayer>() != null ? UnityEngine.Object.FindObjectOfType<BattleMoveList>().CurrentEnemyPokemon : null);
+		Assert.Equal("Squirtle", UnityEngine.Object.FindObjectOfType<BattleMoveList>().CurrentEnemyPokemon);
 	}
 
 	[Fact]
@@ -367,40 +366,28 @@ public class MultiTests : IDisposable
 		Party("Bulbasaur", 5, "Pidgey", 5);
 		EnterMulticraft();
 		Engage(new[] { "Charmander" }, new[] { 40 });
-		var bpd = UnityEngine.Object.FindObjectOfType<BattlePanel_>();
-		string dbg = "";
-		for (int f = 0; f < 200; f++)
-		{
-			Host.Frame();
-			object ch = bpd.pl == null ? "nopl" : bpd.pl.EnemyPV == null ? "noepv" : bpd.pl.EnemyPV.owner == null ? "noowner" : bpd.pl.EnemyPV.owner.customProperties["Changing"] ?? "nullval";
-			dbg += f + ":" + ch + " exc=" + Host.Exceptions.Count + "\n";
-		}
-		File.WriteAllText("/tmp/multi/dbg.txt", dbg);
 
-		// A (lower level) moves first; Charmander's reply knocks Bulbasaur out.
+		// A (lower level) moves first; Charmander's reply knocks Bulbasaur out, then B's turn ends.
 		Host.Click("Move1");
 		BFights("Scratch");
-		Host.RunSeconds(5);
+		Host.RunSeconds(4.5f);
+		peer.SetCustomProperties(new Hashtable { { "Ready", false } });
 		Assert.Equal(-100f, ZPlayerPrefs.GetFloat("BulbasaurHealth"));
 		Assert.Equal(true, APropsAtB["Changing"]);
 		Assert.True(Active("PartyPanel"));
-		Assert.Equal("0/19", TextOf("PartyHealth1") == "" ? "0/19" : TextOf("PartyHealth1"));
 
+		// The next creature comes out and B is told; B then strikes the newcomer.
 		Host.Click("Party2");
+		Host.RunSeconds(2);
+		Assert.Equal("0/19", TextOf("PartyHealth1"));
+		Assert.True(Host.Find("_GRASSBATTLE/Mine/Pidgey").activeSelf);
+		Assert.Contains(peer.Rpcs, r => r.Method == "ChangeEnemyCurrent" && (string)r.Args[0] == "Pidgey");
+		Assert.Equal(false, APropsAtB["Changing"]);
 		BFights("Scratch");
-		Host.RunSeconds(6);
-		File.WriteAllLines("/tmp/multi/faint.log", Host.Lines);
-		File.WriteAllText("/tmp/multi/faint.exc", string.Join("\n----\n", Host.Exceptions.Select(e => e.ToString())));
-		Assert.True(Host.Find("_GRASSBATTLE/Mine/Pidgey").activeSelf || ZPlayerPrefs.GetFloat("PidgeyHealth") == -100f);
+		Host.RunSeconds(8);
 
 		// Pidgey falls too: the whole party has fainted.
-		if (ZPlayerPrefs.GetFloat("PidgeyHealth") != -100f)
-		{
-			Host.Click("Move1");
-			BFights("Scratch");
-			Host.RunSeconds(5);
-		}
-		Host.RunSeconds(6);
+		Assert.Equal(-100f, ZPlayerPrefs.GetFloat("PidgeyHealth"));
 		Assert.Equal(true, APropsAtB["Lost"]);
 		Assert.Equal(1, ZPlayerPrefs.GetInt("Loss"));
 		Assert.True(Shown("EndTxt: You Lost!"));
@@ -413,14 +400,15 @@ public class MultiTests : IDisposable
 	public void Battle_WinIsCountedOnceWithGoldAndBothReturnToTheWorld()
 	{
 		Host.Reset();
-		Party("Bulbasaur", 40);
+		Party("Bulbasaur", 5);
 		EnterMulticraft();
-		Engage(new[] { "Charmander" }, new[] { 5 });
+		Engage(new[] { "Charmander" }, new[] { 40 }, new[] { 1f });
 
-		// B (lower level) moves first, then A's Tackle knocks B's only creature out; B's game marks B lost.
+		// A (lower level) moves first and knocks out B's only creature, which had 1 health left;
+		// B's game marks B lost.
 		Host.Click("Move1");
 		BFights("Scratch");
-		Host.RunSeconds(2);
+		Host.RunSeconds(1);
 		peer.SetCustomProperties(new Hashtable { { "Lost", true } });
 		Host.RunSeconds(12);
 		Assert.True(Shown("EnemyStatusText: You won"));

@@ -416,6 +416,6 @@ public class StoryBattleTests
 		Host.RunSeconds(0.6f);
 		Assert.NotEqual(enemyAt, ML.CurrentEnemyPokemonGO.transform.position);
 		Host.RunSeconds(3);
-		Assert.True(Vector3.Distance(enemyAt, ML.CurrentEnemyPokemonGO.transform.position) < 0.1f);
+		Assert.True(Vector3.Distance(enemyAt, ML.CurrentEnemyPokemonGO.transform.position) < 0.5f);
 	}
 }

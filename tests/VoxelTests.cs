@@ -69,8 +69,16 @@ public class VoxelTests
 				for (int y = 5; y < 40; y++)
 					if (Map.instance.GetBlock(V(x, y, z)).IsEmpty()) caves++;
 		Assert.InRange(caves, 100, 128 * 128 / 4 * 35 / 3);
-		// grass where the sun shines, wood of the trees, plants on the grass
-		Assert.Equal(Blocks.grass, At(64, MapUtils.GetMaxY(Map.instance, 64, 64) - (Map.instance.GetBlock(V(64, MapUtils.GetMaxY(Map.instance, 64, 64), 64)).IsSolid() ? 0 : 1), 64));
+		// grass only where the sun shines, wood of the trees, plants on the grass
+		int grass = 0;
+		foreach (Chunk c in Map.instance.chunks)
+			for (int i = 0; c != null && i < c.blocks.Length; i++)
+				if (c.blocks[i].block != null && c.blocks[i].block.name == Blocks.grass)
+				{
+					grass++;
+					Assert.True(SunLightmap.instance.GetLight(ChunkBlockIndex.AddY(c.index, i)) > 5);
+				}
+		Assert.True(grass > 10000);
 		Assert.True(Count(b => b.name.Contains("wood") || b.name == Blocks.wood) > 20);
 		Assert.True(Count(b => b is CrossBlock) > 100);
 		Assert.Equal(15, Light(64, 60, 64));
@@ -540,7 +548,6 @@ public class VoxelTests
 		Assert.True(gui.GetComponent<PauseGUI>().enabled);
 
 		GUI.PressNext("Resume");
-		gui.GetComponent<PauseGUI>().SendMessage("OnGUI");
 		Host.Run(1);
 		Assert.True(gui.GetComponent<GameGUI>().enabled);
 		Assert.False(gui.GetComponent<PauseGUI>().enabled);
@@ -591,5 +598,172 @@ public class VoxelTests
 		Assert.Equal(new Vector3(3, 5, 6), b.vertices[0]);
 		Assert.Equal(new Vector2(0, 0.5f), b.texCoords[0]);
 		Assert.Equal(Vector3.back, b.normals[4]);
+	}
+
+	static PhotonRelay Online()
+	{
+		string dir = Path.Combine(DataDir, "online");
+		Directory.CreateDirectory(dir);
+		PlayerPrefs.FilePath = Path.Combine(dir, "voxel.prefs");
+		ZPlayerPrefs.FilePath = Path.Combine(dir, "voxel.zprefs");
+		SIS.DBManager.FilePath = Path.Combine(dir, "voxel.sisdb");
+		PhotonRelay relay = PhotonRelay.Start(0);
+		PhotonNetwork.RelayPort = relay.Port;
+		Host.Reset();
+		return relay;
+	}
+
+	static void LobbyToMulticraft()
+	{
+		Load("Craft");
+		Host.RunSeconds(1.1f);
+		Assert.True(Host.Click("Connect"));
+		Assert.True(Host.RunUntil(() => Host.Find("MultiplayerButtonPanel").activeSelf, 300));
+		Assert.True(Host.Click("JoinRandom"));
+		Assert.True(Host.RunUntil(() => Host.Lines.Contains("[scene] Multicraft"), 600));
+		Host.Run(3);
+	}
+
+	[Fact]
+	public void CraftLobby_OnlineUnpaidThenConnectJoinRandomCreatesTheRoomAndPublishesTreeSpots()
+	{
+		Host.Reset();
+		PhotonRelay relay = Online();
+		try
+		{
+			Load("Craft");
+			Host.RunSeconds(1.1f);
+			Assert.True(Host.Click("Online"));
+			Host.Run(10);
+			Assert.False(PhotonNetwork.connected || PhotonNetwork.connecting);
+
+			LobbyToMulticraft();
+			Assert.True(PhotonNetwork.inRoom && PhotonNetwork.isMasterClient);
+
+			PhotonTestPeer other = new PhotonTestPeer();
+			Assert.True(other.Connect("1"));
+			Assert.True(other.JoinRandomRoom());
+			int total = (int)other.RoomProperties["TotalOccurances"];
+			Assert.True(total > 5);
+			Vector3 spot = (Vector3)other.RoomProperties[total.ToString()];
+			Assert.True(other.RoomProperties["T" + spot.ToString()] is int);
+			other.Dispose();
+		}
+		finally
+		{
+			Host.Reset();
+			relay.Stop();
+		}
+	}
+
+	[Fact]
+	public void Multicraft_OtherPlayerGrowsOnlyTheMastersTreesOnDirt()
+	{
+		Host.Reset();
+		PhotonRelay relay = Online();
+		try
+		{
+			PhotonTestPeer master = new PhotonTestPeer();
+			Assert.True(master.Connect("1"));
+			Assert.True(master.CreateRoom("Craft room"));
+			Vector3 onDirt = new Vector3(44, 49, 44), inAir = new Vector3(80, 60, 80);
+			var props = new ExitGames.Client.Photon.Hashtable();
+			props["curScn"] = "Multicraft";
+			props["TotalOccurances"] = 2;
+			props["1"] = onDirt;
+			props["T" + onDirt.ToString()] = 1;
+			props["2"] = inAir;
+			props["T" + inAir.ToString()] = 1;
+			master.SetRoomProperties(props);
+
+			LobbyToMulticraft();
+
+			Assert.False(PhotonNetwork.isMasterClient);
+			Assert.Equal(Blocks.wood, At(44, 50, 44));
+			Assert.Null(At(80, 61, 80));
+			master.Dispose();
+		}
+		finally
+		{
+			Host.Reset();
+			relay.Stop();
+		}
+	}
+
+	[Fact]
+	public void CraftLobby_RoomListShowsTheRoomsAndJoinsTheChosenOne()
+	{
+		Host.Reset();
+		PhotonRelay relay = Online();
+		try
+		{
+			PhotonTestPeer other = new PhotonTestPeer();
+			Assert.True(other.Connect("1"));
+			Assert.True(other.CreateRoom("Alpha", 4));
+			Load("Craft");
+			Host.RunSeconds(1.1f);
+			Host.Click("Connect");
+			Assert.True(Host.RunUntil(() => Host.Find("MultiplayerButtonPanel").activeSelf, 300));
+			Host.Run(30);
+
+			Assert.True(Host.Click("JoinRooms"));
+			Transform rooms = Host.Find("Rooms").transform;
+			Assert.Equal(1, rooms.childCount);
+			Assert.Equal("Alpha", rooms.GetChild(0).Find("Room").GetComponent<UnityEngine.UI.Text>().text);
+			Assert.Equal("1/4", rooms.GetChild(0).Find("AMT").GetComponent<UnityEngine.UI.Text>().text);
+			Assert.True(Host.Click("RoomButton(Clone)"));
+			Assert.True(Host.Find("Joining").activeSelf);
+			Assert.True(Host.RunUntil(() => PhotonNetwork.inRoom && PhotonNetwork.room.name == "Alpha", 300));
+			other.Dispose();
+		}
+		finally
+		{
+			Host.Reset();
+			relay.Stop();
+		}
+	}
+
+	[Fact]
+	public void CraftLobby_CreateMakesTheNamedRoomOfTheChosenSize()
+	{
+		Host.Reset();
+		PhotonRelay relay = Online();
+		try
+		{
+			Load("Craft");
+			Host.RunSeconds(1.1f);
+			Host.Click("Connect");
+			Assert.True(Host.RunUntil(() => Host.Find("MultiplayerButtonPanel").activeSelf, 300));
+			Host.Click("More");
+			Host.Click("More");
+			Host.Click("Less");
+			Assert.Contains("[text] MaxAmount: 11", Host.Lines);
+			Host.Find("RoomName").GetComponent<UnityEngine.UI.InputField>().onEndEdit.Invoke("Beta");
+
+			Assert.True(Host.Click("Create"));
+			Assert.True(Host.RunUntil(() => Host.Lines.Contains("[scene] Multicraft"), 600));
+			Assert.Equal("Beta", PhotonNetwork.room.name);
+			Assert.Equal(11, PhotonNetwork.room.maxPlayers);
+		}
+		finally
+		{
+			Host.Reset();
+			relay.Stop();
+		}
+	}
+
+	[Fact]
+	public void Creatures_AFollowerWalksUpToThePlayerAndWaits()
+	{
+		Host.Reset();
+		VoxelPlayer vp = SmallWorld(false);
+		Host.Run(1);
+		GameObject wild = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Pikachu"), new Vector3(16, 50, 28), Quaternion.identity);
+		wild.GetComponent<PokemonMovement>().follow = true;
+
+		Host.RunSeconds(15);
+
+		Assert.InRange(Vector3.Distance(wild.transform.position, vp.transform.position), 2.5f, 3.1f);
+		Assert.True(wild.GetComponent<Animator>().GetBool("Idle"));
 	}
 }

@@ -8,8 +8,9 @@ using UnityEngine.UI;
 /// <summary>
 /// "OutsideBattle" is the overworld area "Outside" (OverworldScenes.BuildOutside) with the battle
 /// view completed by CompleteBattleView: every enemy model carries its species script (it loads the
-/// species' move set that MoveList_Story.EnemyMoveChecker reads), an UglyTackle (the lunge the enemy's moves ask
-/// for with "Tackle") and, like the player's models, a number on its health bars.
+/// species' move set that MoveList_Story.EnemyMoveChecker reads), an UglyTackle (the lunge the enemy's
+/// moves ask for with "Tackle") and, like the player's models, a number on its health bars; the party
+/// panel sits in the world view's screen.
 /// Trainer "Youngster1" stands at (50,0,0), tall grass with Pidgey, Rattata and Caterpie from z=20
 /// to z=100; the gym leader "Brock" (Geodude level 6, Onix level 8, Rock Badge) at (-50,0,0).
 /// </summary>
@@ -20,6 +21,9 @@ public static class StoryBattleScenes
 	{
 		OverworldScenes.BuildOutside(1);
 		CompleteBattleView(UnityEngine.Object.FindObjectOfType<Manager>().PH);
+		// The party panel is part of the world view's screen: hidden with it for a battle and shown
+		// again (PanelSync.OnEnable: party refreshed, the last enemy's faint cleared) when it ends.
+		GameObject.Find("PokemonPanel").transform.SetParent(GameObject.Find("RegScreen").transform, false);
 
 		// The Rock gym's leader: stops the player on sight, fights, pays and gives the Rock Badge.
 		GameObject tr = new GameObject("Brock");

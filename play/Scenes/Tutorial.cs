@@ -100,7 +100,7 @@ static class TutorialScenes
 
 	/// <summary>The walking player: tag "Player", FirstPersonController with its model Animator, RotateCamera
 	/// turning the camera's origin, and the main camera under it.</summary>
-	static GameObject Player(Vector3 pos, bool active = true, string camName = "PlayerCam")
+	static GameObject Player(Vector3 pos, bool active = true)
 	{
 		var p = Go("Player", null, pos);
 		p.SetActive(false);
@@ -110,7 +110,7 @@ static class TutorialScenes
 		p.AddComponent<CapsuleCollider>().center = new Vector3(0, 1, 0);
 		var model = Add<Animator>("Model", p.transform);
 		var origin = Go("Origin", p.transform, pos + new Vector3(0, 1.6f, 0));
-		Cam(camName, origin.transform, true);
+		Cam("PlayerCam", origin.transform, true);
 		var fpc = p.AddComponent<FirstPersonController>();
 		fpc.anim = model;
 		p.AddComponent<RotateCamera>().OriginTransform = origin.transform;
@@ -154,8 +154,8 @@ static class TutorialScenes
 	static void One()
 	{
 		Floor();
+		// Created first, so One.Awake (PokemonStats.Instance) runs before the other scripts wake.
 		var root = Go("One");
-		root.SetActive(false);
 		var one = root.AddComponent<One>();
 		one.audio_ = root.AddComponent<AudioSource>();
 		one.battle_ = Clip("Battle");
@@ -164,7 +164,7 @@ static class TutorialScenes
 		var ui = Canvas();
 		one.top = Add<Image>("top", ui);
 		one.bottom = Add<Image>("bottom", ui);
-		one.Introtxt = Txt("Introtxt", ui, false, "Somewhere in a quiet town...");
+		one.Introtxt = Txt("Introtxt", ui, false);
 		one.CC = Txt("CC", ui, false);
 		one.bttleTxt = Txt("bttleTxt", ui, false);
 		one.panels = Go("panels", ui, false);
@@ -204,9 +204,6 @@ static class TutorialScenes
 		one.ch = Creature("e_Charmander", bt, new Vector3(2, 0, 0), true, dead);
 		one.sq = Creature("e_Squirtle", bt, new Vector3(2, 0, 0), true, dead);
 		one.b = Creature("e_Bulbasaur", bt, new Vector3(2, 0, 0), true, dead);
-
-		// One.Awake prepares PokemonStats before the other scripts wake.
-		root.SetActive(true);
 	}
 
 	// ---------------------------------------------------------------- scene "3"
@@ -219,8 +216,8 @@ static class TutorialScenes
 	static void Three()
 	{
 		Floor();
+		// Created first, so Three.Awake (PokemonStats.Instance) runs before the other scripts wake.
 		var root = Go("Three");
-		root.SetActive(false);
 		var three = root.AddComponent<Three>();
 		var music = root.AddComponent<AudioSource>();
 		three.backgroundMusic = music.clip = Clip("CityTheme");
@@ -324,9 +321,6 @@ static class TutorialScenes
 		bp.SwitchButton = Btn("Switch", bpGo.transform, () => { });
 		bp.bagPanel = Go("BagPanel", bpGo.transform, false);
 		ex.bp = bp;
-
-		// Three.Awake prepares PokemonStats before the other scripts wake.
-		root.SetActive(true);
 	}
 
 	// ---------------------------------------------------------------- scene "2"
@@ -338,7 +332,6 @@ static class TutorialScenes
 	{
 		Floor();
 		var root = Go("Two");
-		root.SetActive(false);
 		var two = root.AddComponent<Two>();
 
 		var player = Player(Vector3.zero);
@@ -347,7 +340,7 @@ static class TutorialScenes
 		two.bulbasaur = Go("bulbasaur", player.transform, false);
 
 		var ui = Canvas();
-		two.DirectionText = Txt("DirectionText", ui, true, "Sign in at the computer.");
+		two.DirectionText = Txt("DirectionText", ui);
 		two.cc = Txt("cc", ui);
 		two.top = Add<Image>("top", ui);
 		two.bttm = Add<Image>("bttm", ui);
@@ -376,8 +369,6 @@ static class TutorialScenes
 		Trigger("SignInTrigger", lab, new Vector3(0, 0, 5), new Vector3(2, 2, 1), root, "SignIn", null, true);
 		Trigger("Professor", lab, new Vector3(0, 0, 12), new Vector3(3, 2, 2), root, "One", null, true);
 		Trigger("EndTrigger", lab, new Vector3(0, 0, -6), new Vector3(3, 2, 1), root, "Finish", null, true);
-
-		root.SetActive(true);
 	}
 
 	// ---------------------------------------------------------------- scene "NewAnim"
@@ -412,7 +403,6 @@ static class TutorialScenes
 		Resources.Register("Assets", assets);
 
 		var root = Go("NewAnim");
-		root.SetActive(false);
 		var na = root.AddComponent<NewAnim>();
 		root.AddComponent<AudioSource>();
 		na.particlePrefab = Prefab("Sparkle");
@@ -452,9 +442,9 @@ static class TutorialScenes
 		var pause = Go("PausePanel", ui);
 		var ppt = pause.AddComponent<PausePanelTranslate>();
 		ppt.settings = Txt("settings", pause.transform, true, "Settings");
-		ppt.todo = Txt("todo", pause.transform, true, "To do");
-		ppt.collect = Txt("collect", pause.transform, true, "Collect the aura potions");
-		ppt.catc = Txt("catc", pause.transform, true, "Catch the Gyarados");
+		ppt.todo = Txt("todo", pause.transform, true, "What to do");
+		ppt.collect = Txt("collect", pause.transform, true, "Collect all the potions");
+		ppt.catc = Txt("catc", pause.transform, true, "Catch the pixelmon");
 		ppt.sensiti = Txt("sensiti", pause.transform, true, "Sensitivity");
 		ppt.loadin = Txt("loadin", pause.transform, true, "Loading");
 		Btn("Quit", pause.transform, () => na.Quit());
@@ -519,8 +509,6 @@ static class TutorialScenes
 		Trigger("Potion3", et, new Vector3(-7.827f, 0, -7.649f), new Vector3(1, 2, 1), root, "Potion3", null, true);
 		Trigger("WaterTrig", et, new Vector3(0, 0, 10), new Vector3(2, 2, 1), root, "Talk", null, true);
 		Trigger("EndTrig", et, new Vector3(0, 0, -20), new Vector3(4, 2, 1), root, "EndTrig", null, true);
-
-		root.SetActive(true);
 	}
 
 	// ---------------------------------------------------------------- "Menu" (the tutorial's result panel only)

@@ -11,10 +11,12 @@ using UnityEngine.UI;
 /// The voxel scenes. The block catalogue "Blocks" (the names of Blocks.cs, each with its kind) is an
 /// asset registered in Resources under "BlockSets/Blocks"; creature prefabs are registered under
 /// their names (PhotonNetwork.Instantiate loads them by name).
-/// "Game": object "Map" (Map, MapManager, FlatMapGenerator 128x128 and the five trees), "Player"
-/// (VoxelPlayer at the world's middle, child "SpawningArea", camera with MouseLook), "VoxelManager",
+/// "Game": object "Map" (Map, MapManager, FlatMapGenerator 128x128 and the five trees, flora),
+/// "Player" at (64,50,64) (VoxelPlayer, FirstPersonController on joystick "Movement", child
+/// "SpawningArea", "Main Camera" with MouseLook), "Water", "VoxelManager" (creature tiers),
 /// "GUI" (GameState, GameGUI, PauseGUI off), "Fireworks" (FireworkAssembly with four rockets),
-/// "Debris" (ExplodeForce on a Rigidbody). A map made by the island start is kept and used.
+/// "Debris" (ExplodeForce on a Rigidbody), "VoxelReport" (prints what was built one frame after
+/// the generation). A map made by the island start is kept and used.
 /// "Craft": "Generator" (IslandGeneratorGUI, TerrainGenerator, IslandGenerator, AudioSource), "Map"
 /// (Map, MapManager), a canvas with buttons "Offline", "Online", "Connect", "JoinRandom", "Create",
 /// "JoinRooms", "DeleteTabs", "More", "Less", "Menu", the "MultiplayerButtonPanel", "Rooms" list,
@@ -101,6 +103,7 @@ public static class VoxelScenes
 	public static void BuildMulticraftWorld()
 	{
 		BuildWorld(true);
+		Obj("VoxelReport", null, Vector3.zero).AddComponent<VoxelReport>();
 	}
 
 	/// <summary>
