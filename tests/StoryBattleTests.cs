@@ -228,9 +228,15 @@ public class StoryBattleTests
 		Assert.Equal(7, ZPlayerPrefs.GetInt("CharmanderLevel"));
 		Assert.Equal("Ember", Charmander.Move2);
 		Assert.False(Active("PokemonHolder"));
-		Wild("Rattata", 2);
+		Wild("Rattata", 5);
 		Assert.Equal(7, UnityEngine.Object.FindObjectOfType<Player_Story>().currentPokemonClass.Level);
 		Assert.Equal("Ember", Text("Move2Text"));
+		// The next battle goes on: the enemy replies and the move buttons come back.
+		int seen = Host.Lines.Count;
+		Click("Fight1");
+		Host.RunSeconds(4.5f);
+		Assert.Contains("[text] BattleText: Enemy used Tackle", Host.Lines.Skip(seen));
+		Assert.True(Active("BattlePanel"));
 	}
 
 	[Fact]
