@@ -134,6 +134,7 @@ public static class Program
 			case "axis": Input.SetAxis(a[1], F(a[2])); break;
 			case "button": Input.SetButton(a[1], a[2] == "down"); break;
 			case "mouse": Input.SetMouseButton(int.Parse(a[1]), a[2] == "down"); break;
+			case "mousepos": Input.SetMousePosition(new Vector3(F(a[1]), F(a[2]), 0)); break; // mousepos X Y: screen pixels, origin bottom left
 			case "load": SceneManager_Load(rest); break;
 			case "set": SetPref(false, a); break;
 			case "zset": SetPref(true, a); break;

@@ -215,7 +215,7 @@ public class RoomManager : Photon.MonoBehaviour {
         switch (pkm)
         {
             case "Zapdos":
-                if (SIS.DBManager.isPurchased("z") || SIS.DBManager.isPurchased("zapdos_"))
+                if (SIS.DBManager.isPurchased("z") || SIS.DBManager.isPurchased("zapdos"))
                 {
                     ChangePKM(pkm);
                 }
@@ -237,7 +237,7 @@ public class RoomManager : Photon.MonoBehaviour {
                 }
                 break;
             case "Articuno":
-                if (SIS.DBManager.isPurchased("a") || SIS.DBManager.isPurchased("articuno_"))
+                if (SIS.DBManager.isPurchased("a") || SIS.DBManager.isPurchased("articuno"))
                 {
                     ChangePKM(pkm);
                 }
@@ -258,7 +258,7 @@ public class RoomManager : Photon.MonoBehaviour {
                 }
                 break;
             case "Moltres":
-                if (SIS.DBManager.isPurchased("m") || SIS.DBManager.isPurchased("moltres_"))
+                if (SIS.DBManager.isPurchased("m") || SIS.DBManager.isPurchased("moltres"))
                 {
                     ChangePKM(pkm);
                 }
@@ -279,7 +279,7 @@ public class RoomManager : Photon.MonoBehaviour {
                 }
                 break;
             case "Mew":
-                if (SIS.DBManager.isPurchased("mm") || SIS.DBManager.isPurchased("mew_"))
+                if (SIS.DBManager.isPurchased("mm") || SIS.DBManager.isPurchased("mew"))
                 {
                     ChangePKM(pkm);
                 }

@@ -60,6 +60,152 @@ public class MultiTests : IDisposable
 		return Host.Find(creature);
 	}
 
+	PhotonTestPeer JoinAsB(string version)
+	{
+		peer = new PhotonTestPeer("127.0.0.1", relay.Port) { Name = "Misty" };
+		Assert.True(peer.Connect(version));
+		Assert.True(peer.JoinRandomRoom());
+		Host.Run(5);
+		return peer;
+	}
+
+	[Fact]
+	public void Arena_NoOpenRoomCreatesOneTheNextPlayerJoinsIt()
+	{
+		Host.Reset();
+		Host.LoadScene("World1");
+		Assert.True(Host.RunUntil(() => Active("MenuScreen"), 300));
+		Assert.True(PhotonNetwork.isMasterClient);
+		Assert.Null(GameObject.Find("HoldOn"));
+		Assert.False(Active("LoadTxt"));
+		Assert.Equal("Bulbasaur", PlayerPrefs.GetString("Current"));
+		Assert.Equal("bulbasaur", Host.Find("CurBttn").GetComponent<UnityEngine.UI.Image>().sprite.name);
+
+		JoinAsB("0.1");
+		Assert.Equal(PhotonNetwork.room.name, peer.RoomName);
+		Assert.Equal(2, PhotonNetwork.room.playerCount);
+	}
+
+	[Fact]
+	public void Arena_ChooserSavesTheCreatureAndShowsIt()
+	{
+		Host.Reset();
+		Host.LoadScene("World1");
+		Assert.True(Host.RunUntil(() => Active("MenuScreen"), 300));
+		Host.Click("CurBttn");
+		Assert.True(Active("ChooseScreen"));
+		Host.Click("Right");
+		Assert.True(Active("Two") && !Active("One"));
+		Host.Click("Left");
+		Host.Click("ChooseCharizard");
+		Assert.Equal("Charizard", PlayerPrefs.GetString("Current"));
+		Assert.False(Active("ChooseScreen"));
+		Assert.Equal("charizard", Host.Find("CurBttn").GetComponent<UnityEngine.UI.Image>().sprite.name);
+	}
+
+	[Fact]
+	public void Arena_LegendaryNeeds230DiamondsAndOnceBoughtIsOwned()
+	{
+		Host.Reset();
+		DBManager.IncreaseFunds("Diamonds", 100);
+		Host.LoadScene("World1");
+		Assert.True(Host.RunUntil(() => Active("MenuScreen"), 300));
+		Host.Click("CurBttn");
+		Host.Click("Right");
+		Host.Click("Right");
+		Host.Click("ChooseZapdos");
+		Assert.True(Active("BuyPrompt"));
+		Assert.False(Host.Find("BuyPromptDiamonds").GetComponent<UnityEngine.UI.Button>().interactable);
+		Host.Click("BuyPromptMoney");
+		Assert.False(DBManager.isPurchased("z"));
+		Assert.Equal("Bulbasaur", PlayerPrefs.GetString("Current"));
+
+		DBManager.IncreaseFunds("Diamonds", 200);
+		Host.Click("ChooseZapdos");
+		Assert.True(Host.Find("BuyPromptDiamonds").GetComponent<UnityEngine.UI.Button>().interactable);
+		Host.Click("BuyPromptDiamonds");
+		Assert.Equal(70, DBManager.GetFunds("Diamonds"));
+		Host.Click("ChooseZapdos");
+		Assert.False(Active("BuyPrompt"));
+		Assert.Equal("Zapdos", PlayerPrefs.GetString("Current"));
+	}
+
+	[Fact]
+	public void Arena_OthersCreatureFollowsWhatItsOwnerStreams()
+	{
+		Host.Reset();
+		GameObject me = SpawnArenaCreature("Bulbasaur");
+		JoinAsB("0.1");
+		int view = peer.Instantiate("Squirtle", new Vector3(0, 1, 4), Quaternion.identity);
+		Host.Run(5);
+		GameObject other = Host.Find("Squirtle(Clone)");
+		Assert.False(other.GetComponent<PhotonView>().isMine);
+		Assert.False(other.GetComponent<Controller>().enabled);
+
+		peer.Serialize(view, new Vector3(5, 0, 4), Quaternion.identity, true, false, false);
+		Host.RunSeconds(2);
+		Assert.Equal(5f, other.transform.position.x, 1);
+		Assert.True(other.GetComponent<Animator>().GetBool("Walk"));
+
+		// And this client's creature is streamed to B.
+		Input.SetAxis("Vertical", 1);
+		Host.RunSeconds(1);
+		Input.SetAxis("Vertical", 0);
+		Host.Run(10);
+		Assert.Equal(me.transform.position, (Vector3)peer.Streamed[me.GetComponent<PhotonView>().viewID][0]);
+	}
+
+	[Fact]
+	public void Arena_TauntPlaysOnBothSidesAndChatReachesEveryone()
+	{
+		Host.Reset();
+		GameObject me = SpawnArenaCreature("Bulbasaur");
+		JoinAsB("0.1");
+		Host.Click("OneBttn");
+		Host.Run(3);
+		Assert.Equal("One", me.GetComponent<Animator>().LastTrigger);
+		Assert.Equal("smack", me.GetComponent<AudioSource>().LastOneShot.name);
+		int view = me.GetComponent<PhotonView>().viewID;
+		Assert.Contains(peer.Rpcs, r => r.ViewID == view && r.Method == "TriggerHash");
+		Assert.Contains(peer.Rpcs, r => r.ViewID == view && r.Method == "PokemonNoise" && (int)r.Args[0] == 1);
+
+		PhotonNetwork.playerName = "Ash";
+		Host.Find("ChatInput").GetComponent<UnityEngine.UI.InputField>().onEndEdit.Invoke("hi");
+		peer.RPC(Host.Find("RoomManager").GetComponent<PhotonView>().viewID, "ChatSend", PhotonTargets.All, "hello", "Misty");
+		Host.Run(5);
+		Assert.Contains(peer.Rpcs, r => r.Method == "ChatSend" && (string)r.Args[0] == "hi" && (string)r.Args[1] == "Ash");
+		string[] chat = Host.Find("Chat").GetComponentsInChildren<UnityEngine.UI.Text>().Select(t => t.text).ToArray();
+		Assert.Equal(new[] { "Ash:hi", "Misty:hello" }, chat);
+		Assert.Equal("", Host.Find("ChatInput").GetComponent<UnityEngine.UI.InputField>().text);
+	}
+
+	[Fact]
+	public void Arena_FallingIntoTheDeadZoneLeavesForTheMenu()
+	{
+		Host.Reset();
+		GameObject me = SpawnArenaCreature("Bulbasaur");
+		JoinAsB("0.1");
+		int view = me.GetComponent<PhotonView>().viewID;
+		me.transform.position = new Vector3(0, -25, 0);
+		Assert.True(Host.RunUntil(() => SceneManager.GetActiveScene().name == "Menu", 300));
+		Assert.False(PhotonNetwork.inRoom);
+		peer.Sync();
+		Assert.Contains(view, peer.Destroyed);
+	}
+
+	[Fact]
+	public void RealWorld_MasterSendsMonsterWavesEveryoneSees()
+	{
+		Host.Reset();
+		Host.LoadScene("RealWorld");
+		Assert.True(Host.RunUntil(() => PhotonNetwork.inRoom, 300));
+		JoinAsB("Real");
+		Host.RunSeconds(21);
+		string[] seen = peer.Instantiations.Select(i => i.Prefab).ToArray();
+		Assert.Equal(new[] { "Real", "OrangeMonster", "BlueMonster", "GreenMonster" }, seen);
+		Assert.Equal("Need more players : 2", TextOf("Players"));
+	}
+
 	[Fact]
 	public void Arena_JoystickWalksRunButtonDoublesSpeedJumpLifts()
 	{

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Issue 6: story battles (wild and trainer) fought in "OutsideBattle" (play/Scenes/StoryBattle.cs).</summary>
+/// <summary>Issue 6: story battles (wild and trainer) fought in "Outside" (play/Scenes/StoryBattle.cs).</summary>
 public class StoryBattleTests
 {
 	static int s_Save;
@@ -37,7 +37,7 @@ public class StoryBattleTests
 
 	static Player_Story Load()
 	{
-		Host.LoadScene("OutsideBattle");
+		Host.LoadScene("Outside");
 		Host.Run(2);
 		return UnityEngine.Object.FindObjectOfType<Player_Story>();
 	}
@@ -392,7 +392,7 @@ public class StoryBattleTests
 		Click("Fight1");
 		Host.RunSeconds(6);
 		Assert.Equal(-100f, ZPlayerPrefs.GetFloat("CharmanderHealth"));
-		Assert.Equal("OutsideBattle", Loader.SceneName());
+		Assert.Equal("Outside", Loader.SceneName());
 		Assert.True(Active("SwitchPanel"));
 		Assert.False(Host.Find("SwitchPanel").GetComponent<Button>().interactable);
 		Click("SwitchToSlot2");

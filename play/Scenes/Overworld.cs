@@ -313,6 +313,7 @@ public static class OverworldScenes
 		grass.MinLevel = 2; grass.MaxLevel = 5;
 		grass.Biome = Player_Story.BiomeType.Grass;
 
+		StoryBattleScenes.CompleteOutside();
 		return p;
 	}
 

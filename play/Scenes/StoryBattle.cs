@@ -6,20 +6,18 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// "OutsideBattle" is the overworld area "Outside" (OverworldScenes.BuildOutside) with the battle
+/// What every overworld area (OverworldScenes.BuildOutside) holds for its story battles: the battle
 /// view completed by CompleteBattleView: every enemy model carries its species script (it loads the
 /// species' move set that MoveList_Story.EnemyMoveChecker reads), an UglyTackle (the lunge the enemy's
 /// moves ask for with "Tackle") and, like the player's models, a number on its health bars; the party
 /// panel sits in the world view's screen.
 /// Trainer "Youngster1" stands at (50,0,0), tall grass with Pidgey, Rattata and Caterpie from z=20
-/// to z=100; the gym leader "Brock" (Geodude level 6, Onix level 8, Rock Badge) at (-50,0,0).
+/// to z=220; the gym leader "Brock" (Geodude level 6, Onix level 8, Rock Badge) at (-50,0,0).
 /// </summary>
 public static class StoryBattleScenes
 {
-	[Scene("OutsideBattle")]
-	static void OutsideBattle()
+	public static void CompleteOutside()
 	{
-		OverworldScenes.BuildOutside(1);
 		CompleteBattleView(UnityEngine.Object.FindObjectOfType<Manager>().PH);
 		// The party panel is part of the world view's screen: hidden with it for a battle and shown
 		// again (PanelSync.OnEnable: party refreshed, the last enemy's faint cleared) when it ends.
