@@ -692,6 +692,7 @@ public class BattlePlayer : Photon.MonoBehaviour
                 break;
         }
         bp.pokemonPanel.gameObject.SetActive(false);
+        PhotonNetwork.player.SetCustomProperties(new Hashtable { { Properties.TempWait, true } });
         EnemyPV.RPC("ChangeEnemyCurrent", EnemyPV.owner, currentPokemon);
 
         StartCoroutine(Switcher());

@@ -1,8 +1,6 @@
-using System;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
+using static TestSupport;
 
 /// <summary>The starter pick with the Professor (Tut), built by play/Scenes/Intro.cs.</summary>
 public class IntroTests
@@ -10,12 +8,7 @@ public class IntroTests
 	static void Begin(string savedSlot1)
 	{
 		Host.Reset();
-		Host.Output = null;
-		string dir = Path.Combine(Path.GetTempPath(), "intro-tests-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		PlayerPrefs.FilePath = Path.Combine(dir, "play.prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, "play.zprefs");
-		Program.RegisterScenes();
+		FreshSave();
 		if (savedSlot1 != null) ZPlayerPrefs.SetString("Slot1", savedSlot1);
 		Host.LoadScene("Tut");
 		Time.timeScale = 4;
@@ -28,8 +21,6 @@ public class IntroTests
 		Program.Run("mouse 0 up");
 		Assert.True(Host.RunUntil(() => Seen("[scene] Menu"), 60 * 4));
 	}
-
-	static bool Seen(string text) { return Host.Lines.Any(l => l.Contains(text)); }
 
 	[Fact]
 	public void TapOnAStarter_SavesItAsSlot1AndGoesToTheMenu()

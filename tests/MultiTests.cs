@@ -1,10 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
 using SIS;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using static TestSupport;
 using Hashtable = ExitGames.Client.Photon.Hashtable;
 
 /// <summary>
@@ -15,7 +15,6 @@ using Hashtable = ExitGames.Client.Photon.Hashtable;
 /// </summary>
 public class MultiTests : IDisposable
 {
-	static int s_Save;
 	readonly PhotonRelay relay;
 	PhotonTestPeer peer;
 	int bView;
@@ -23,15 +22,7 @@ public class MultiTests : IDisposable
 	public MultiTests()
 	{
 		Host.Reset();
-		string dir = Path.Combine(Path.GetTempPath(), "multi-tests-" + Environment.ProcessId);
-		Directory.CreateDirectory(dir);
-		string n = (++s_Save).ToString();
-		PlayerPrefs.FilePath = Path.Combine(dir, n + ".prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, n + ".zprefs");
-		DBManager.FilePath = Path.Combine(dir, n + ".sisdb");
-		Program.RegisterScenes();
-		Host.Output = null;
-		UnityEngine.Random.InitState(5);
+		FreshSave(5);
 		relay = PhotonRelay.Start(0);
 		PhotonNetwork.RelayPort = relay.Port;
 		PlayerPrefs.SetInt("Language", 1);
@@ -43,10 +34,6 @@ public class MultiTests : IDisposable
 		Host.Reset();
 		relay.Stop();
 	}
-
-	static bool Shown(string text) { return Host.Lines.Any(l => l.StartsWith("[text]") && l.EndsWith(text)); }
-	static bool Active(string name) { return Host.Find(name).activeInHierarchy; }
-	static string TextOf(string name) { return Host.Find(name).GetComponent<UnityEngine.UI.Text>().text; }
 
 	// ================================================================ issue 3: arena, "Real" world
 
@@ -409,6 +396,23 @@ public class MultiTests : IDisposable
 	}
 
 	[Fact]
+	public void Battle_UnansweredRequestClosesAndFreesThePlayer()
+	{
+		Host.Reset();
+		Party("Bulbasaur", 5);
+		EnterMulticraft();
+		SendTeam(new[] { "Charmander" }, new[] { 5 }, null);
+		peer.RPC(AView, "RecieveRequest", AActor, "Brock", bView, 1, 3);
+		Host.Run(5);
+		Assert.Equal(true, APropsAtB["Battling"]);
+
+		// TurnOff on the request panel: after 10 s it closes and "Battling" is false again.
+		Host.RunSeconds(10);
+		Assert.False(Active("RequestPanel"));
+		Assert.Equal(false, APropsAtB["Battling"]);
+	}
+
+	[Fact]
 	public void Battle_TurnLowerAttackMovesFirstAndHealthBarsShowTheDamage()
 	{
 		Host.Reset();
@@ -503,6 +507,28 @@ public class MultiTests : IDisposable
 		Assert.False(Host.Find("_GRASSBATTLE/Enemies/Charmander").activeSelf);
 		Assert.True(Host.Find("_GRASSBATTLE/Enemies/Squirtle").activeSelf);
 		Assert.Equal("Squirtle", UnityEngine.Object.FindObjectOfType<BattleMoveList>().CurrentEnemyPokemon);
+	}
+
+	[Fact]
+	public void Battle_VoluntarySwitchUsesTheTurnSoTheOtherSidePlaysOnlyItsOwnMove()
+	{
+		Host.Reset();
+		Party("Bulbasaur", 5, "Pidgey", 5);
+		EnterMulticraft();
+		Engage(new[] { "Charmander" }, new[] { 5 });
+
+		// A switches instead of attacking: B's Fight must see "TempWait" (UseMove2, no move of A's replayed).
+		Host.Click("SwitchBttn");
+		Host.Run(2);
+		Host.Click("Party2");
+		Host.Run(2);
+		Assert.Equal(true, APropsAtB["TempWait"]);
+
+		// B attacks; A takes the hit, and the flag is cleared for the next turn.
+		BFights("Scratch");
+		Host.RunSeconds(4);
+		Assert.True(Shown("BattleText: Brock used Scratch"));
+		Assert.Equal(false, APropsAtB["TempWait"]);
 	}
 
 	[Fact]

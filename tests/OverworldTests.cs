@@ -1,44 +1,12 @@
 using System;
-using System.IO;
-using System.Linq;
 using SIS;
 using UnityEngine;
 using Xunit;
+using static TestSupport;
 
 /// <summary>Issue 5: the story overworld "Outside".."Outside5" built by play/Scenes/Overworld.cs.</summary>
 public class OverworldTests
 {
-	static int s_Save;
-
-	// A new, empty save (prefs, encrypted prefs, billing data) for each test.
-	static void FreshSave()
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "overworld-tests-" + Environment.ProcessId);
-		Directory.CreateDirectory(dir);
-		string n = (++s_Save).ToString();
-		PlayerPrefs.FilePath = Path.Combine(dir, n + ".prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, n + ".zprefs");
-		DBManager.FilePath = Path.Combine(dir, n + ".sisdb");
-		Program.RegisterScenes();
-		Host.Output = null;
-		UnityEngine.Random.InitState(5);
-	}
-
-	// A party member as the tutorial and earlier battles leave it.
-	static void Member(int slot, string name, int level, float health = 0)
-	{
-		ZPlayerPrefs.SetString("Slot" + slot, name);
-		ZPlayerPrefs.SetInt(name + "Level", level);
-		if (health != 0) ZPlayerPrefs.SetFloat(name + "Health", health);
-	}
-
-	static Player_Story Load(string scene)
-	{
-		Host.LoadScene(scene);
-		Host.Run(2);
-		return UnityEngine.Object.FindObjectOfType<Player_Story>();
-	}
-
 	static void Walk(float seconds)
 	{
 		Input.SetAxis("Vertical", 1);
@@ -47,8 +15,6 @@ public class OverworldTests
 	}
 
 	static void MoveTo(float x, float z) { Host.Find("Player").transform.position = new Vector3(x, 0.5f, z); }
-	static bool Active(string name) { return Host.Find(name).activeInHierarchy; }
-	static bool Shown(string text) { return Host.Lines.Any(l => l.StartsWith("[text]") && l.EndsWith(text)); }
 
 	// ---- jobs ----
 
@@ -56,7 +22,7 @@ public class OverworldTests
 	public void Walk_SavesPositionEveryThreeSecondsUnderTheScenesKeys()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside");
 		// A fresh save starts at the origin.
@@ -72,7 +38,7 @@ public class OverworldTests
 	public void Center_NurseHealsEveryPartyMember()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5, 3);
 		Member(2, "Pidgey", 4, -100);
 		Load("Outside");
@@ -87,7 +53,7 @@ public class OverworldTests
 	public void Computer_SwapsAStoredCreatureIntoSlotTwo()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Member(2, "Pidgey", 4, 2);
 		ZPlayerPrefs.SetInt("RattataLevel", 6);
@@ -110,7 +76,7 @@ public class OverworldTests
 	public void Mart_ClerkOpensTheMarketAndAPurchaseAnswersUnpaid()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Load("Outside");
 		MoveTo(40, 0);
@@ -130,7 +96,7 @@ public class OverworldTests
 	public void Repel_KeepsWildCreaturesAwayUntilItRunsOut()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		DBManager.SetPlayerData("srepel", new SimpleJSON.JSONData(1));
 		Player_Story p = Load("Outside");
@@ -154,7 +120,7 @@ public class OverworldTests
 	public void Trainer_SeesThePlayerWalksUpAndStartsATrainerBattle()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside");
 		MoveTo(47, 0);
@@ -174,7 +140,7 @@ public class OverworldTests
 	public void MusicZone_PlaysTheTownsMusicShowsItsNameAndSavesThePlace()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Load("Outside");
 		MoveTo(60, 0);
@@ -192,7 +158,7 @@ public class OverworldTests
 	public void Exit_SavesTheNextAreaAndLoadsIt()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Load("Outside");
 		Host.RunSeconds(3);
@@ -206,7 +172,7 @@ public class OverworldTests
 	public void PartyPanel_TappingASlotMakesItTheLead()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Member(2, "Pidgey", 4);
 		Player_Story p = Load("Outside");
@@ -222,7 +188,7 @@ public class OverworldTests
 	public void WildEncounter_CountsDownOnlyWhileWalkingInTheGrassThenStartsABattle()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside");
 		Host.RunSeconds(2);
@@ -253,7 +219,7 @@ public class OverworldTests
 	public void Skins_TheFreeSkinIsEquippedAndAPaidOneAnswersUnpaid()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Load("Outside");
 		Assert.True(Host.Click("SkinsButton"));
@@ -271,7 +237,7 @@ public class OverworldTests
 	public void EvolutionWizard_NeedsTwentyDiamondsAndChargesTenAnEvolution()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 16);
 		DBManager.SetFunds("Diamonds", 19);
 		Load("Outside");
@@ -295,7 +261,7 @@ public class OverworldTests
 	public void BikeShop_TheBikeAnswersUnpaidAndOnlyAPaidOneShowsTheBikeButton()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Load("Outside");
 		MoveTo(140, 0);
@@ -313,7 +279,7 @@ public class OverworldTests
 	public void TalkAndSign_ShowTheirLinesWhileThePlayerIsThere()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Application.systemLanguage = SystemLanguage.Spanish;
 		Load("Outside");
@@ -330,7 +296,7 @@ public class OverworldTests
 	public void CaveAndFall_TeleportInsideAndBackToTheCentersDoor()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside");
 		MoveTo(100, 0);
@@ -346,7 +312,7 @@ public class OverworldTests
 	public void PaidBarrier_TwentyDiamondsRemoveItForGood()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		DBManager.SetFunds("Diamonds", 25);
 		Load("Outside");
@@ -367,7 +333,7 @@ public class OverworldTests
 	public void Outside5_SavesItsPositionUnderItsOwnKeysAndSpawnsThereNextTime()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5);
 		Player_Story p = Load("Outside5");
 		Walk(2);
@@ -385,7 +351,7 @@ public class OverworldTests
 	public void FreshSave_OutsideTakesTheCentersDoorAsReturnSpotAndRefillsAFaintedParty()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5, -100);
 		Player_Story p = Load("Outside");
 		Assert.Empty(Host.Exceptions);
@@ -401,7 +367,7 @@ public class OverworldTests
 	public void Blackout_FaintedPartyWakesAtTheLastCenterWithEveryoneHealed()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5, -100);
 		Member(2, "Pidgey", 4, -100);
 		PlayerPrefs.SetString("Spot", "CenterReturn");
@@ -419,7 +385,7 @@ public class OverworldTests
 	public void PartlyFaintedParty_IsNotRefilledOnLoad()
 	{
 		Host.Reset();
-		FreshSave();
+		FreshSave(5);
 		Member(1, "Charmander", 5, -100);
 		Member(2, "Pidgey", 4, 9);
 		PlayerPrefs.SetFloat("PlayerX", 70);

@@ -1,51 +1,21 @@
 using System;
-using System.IO;
 using System.Linq;
 using SIS;
 using SimpleJSON;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 /// <summary>Issue 6: story battles (wild and trainer) fought in "Outside" (play/Scenes/StoryBattle.cs).</summary>
 public class StoryBattleTests
 {
-	static int s_Save;
-
-	// A new, empty save (prefs, encrypted prefs, billing data) for each test.
-	static void FreshSave()
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "storybattle-tests-" + Environment.ProcessId);
-		Directory.CreateDirectory(dir);
-		string n = (++s_Save).ToString();
-		PlayerPrefs.FilePath = Path.Combine(dir, n + ".prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, n + ".zprefs");
-		DBManager.FilePath = Path.Combine(dir, n + ".sisdb");
-		Program.RegisterScenes();
-		Host.Output = null;
-	}
-
-	// A party member as earlier sessions leave it.
-	static void Member(int slot, string name, int level, float health = 0)
-	{
-		ZPlayerPrefs.SetString("Slot" + slot, name);
-		ZPlayerPrefs.SetInt(name + "Level", level);
-		if (health != 0) ZPlayerPrefs.SetFloat(name + "Health", health);
-	}
-
 	static void Bag(string item, int count) { DBManager.SetPlayerData(item, new JSONData(count)); }
-
-	static Player_Story Load()
-	{
-		Host.LoadScene("Outside");
-		Host.Run(2);
-		return UnityEngine.Object.FindObjectOfType<Player_Story>();
-	}
 
 	// Walks into the tall grass (here holding only the given species and level) until a wild battle is on.
 	static Player_Story Wild(string species = "Pidgey", int level = 2)
 	{
-		Player_Story p = Load();
+		Player_Story p = Load("Outside");
 		EncounterArea grass = UnityEngine.Object.FindObjectOfType<EncounterArea>();
 		grass.Species = new[] { species };
 		grass.MinLevel = grass.MaxLevel = level;
@@ -57,8 +27,6 @@ public class StoryBattleTests
 	}
 
 	static void Click(string button) { Assert.True(Host.Click(button), "no button " + button); }
-	static string Text(string name) { return Host.Find(name).GetComponent<Text>().text; }
-	static bool Active(string name) { return Host.Find(name).activeInHierarchy; }
 	static MoveList_Story ML { get { return UnityEngine.Object.FindObjectOfType<MoveList_Story>(); } }
 	static Executer E { get { return UnityEngine.Object.FindObjectOfType<Executer>(); } }
 
@@ -98,10 +66,10 @@ public class StoryBattleTests
 		Assert.True(Active("PokemonHolder"));
 		Assert.False(Active("RegScreen"));
 		Assert.Equal("Pidgey", ML.CurrentEnemyPokemon);
-		Assert.Equal("18/18", Text("My Charmander HP"));
-		Assert.Equal("13/13", Text("Enemy Pidgey HP"));
-		Assert.Equal("Scratch", Text("Move1Text"));
-		Assert.Equal("--", Text("Move2Text"));
+		Assert.Equal("18/18", TextOf("My Charmander HP"));
+		Assert.Equal("13/13", TextOf("Enemy Pidgey HP"));
+		Assert.Equal("Scratch", TextOf("Move1Text"));
+		Assert.Equal("--", TextOf("Move2Text"));
 		Assert.True(Host.Find("Run").GetComponent<Button>().interactable);
 	}
 
@@ -179,7 +147,7 @@ public class StoryBattleTests
 		Assert.False(Active("My Charmander HP"));
 		Assert.True(Active("My Squirtle HP"));
 		Host.RunSeconds(4.5f);
-		Assert.Equal("Tackle", Text("Move1Text"));
+		Assert.Equal("Tackle", TextOf("Move1Text"));
 		Assert.Contains("[text] BattleText: Enemy used Tackle", Host.Lines);
 		Assert.True(ZPlayerPrefs.GetFloat("SquirtleHealth") < 19);
 		Assert.Equal(18f, ZPlayerPrefs.GetFloat("CharmanderHealth"));
@@ -193,7 +161,7 @@ public class StoryBattleTests
 		Member(1, "Charmander", 5);
 		Player_Story p = Wild();
 		Click("Run");
-		Assert.Equal("Ran", Text("BattleGuider"));
+		Assert.Equal("Ran", TextOf("BattleGuider"));
 		Host.RunSeconds(2.5f);
 		Assert.False(Active("BattlePanel"));
 		Assert.False(Active("PokemonHolder"));
@@ -230,7 +198,7 @@ public class StoryBattleTests
 		Assert.False(Active("PokemonHolder"));
 		Wild("Rattata", 5);
 		Assert.Equal(7, UnityEngine.Object.FindObjectOfType<Player_Story>().currentPokemonClass.Level);
-		Assert.Equal("Ember", Text("Move2Text"));
+		Assert.Equal("Ember", TextOf("Move2Text"));
 		// The next battle goes on: the enemy replies and the move buttons come back.
 		int seen = Host.Lines.Count;
 		Click("Fight1");
@@ -245,7 +213,7 @@ public class StoryBattleTests
 		Host.Reset();
 		FreshSave();
 		Member(1, "Geodude", 15);
-		Player_Story p = Load();
+		Player_Story p = Load("Outside");
 		Host.Find("Player").transform.position = new Vector3(-47, 0.5f, 0);
 		Assert.True(Host.RunUntil(() => Host.Find("BattlePanel").activeInHierarchy, 60 * 15));
 		Assert.True(p.trainerBattle);
@@ -406,7 +374,7 @@ public class StoryBattleTests
 		Member(1, "Venusaur", 50);
 		PlayerPrefs.SetString("Venusaur (Venusaur)Move4", "Solar Beam");
 		Wild();
-		Assert.Equal("Solar Beam", Text("Move4Text"));
+		Assert.Equal("Solar Beam", TextOf("Move4Text"));
 		Assert.Equal("Grass", Host.Find("Fight4").GetComponent<Image>().sprite.name);
 	}
 

@@ -1,9 +1,8 @@
 using System;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 /// <summary>
 /// The tutorial episodes through their own scripts: scene "1" (rival), "2" (professor), "3" (city level and
@@ -14,19 +13,12 @@ public class TutorialTests
 	static void Begin(string scene, string slot1)
 	{
 		Host.Reset();
-		Host.Output = null;
-		string dir = Path.Combine(Path.GetTempPath(), "tutorial-tests-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		PlayerPrefs.FilePath = Path.Combine(dir, "play.prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, "play.zprefs");
-		Program.RegisterScenes();
+		FreshSave();
 		if (slot1 != null) PlayerPrefs.SetString("Slot1", slot1);
 		Host.LoadScene(scene);
 		Time.timeScale = 4;
 		Host.Run(1);
 	}
-
-	static bool Seen(string text) { return Host.Lines.Any(l => l.Contains(text)); }
 
 	/// <summary>Runs until a shown line contains text (at most the given game seconds).</summary>
 	static bool Until(string text, float seconds = 120)

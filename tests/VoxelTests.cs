@@ -602,11 +602,7 @@ public class VoxelTests
 
 	static PhotonRelay Online()
 	{
-		string dir = Path.Combine(DataDir, "online");
-		Directory.CreateDirectory(dir);
-		PlayerPrefs.FilePath = Path.Combine(dir, "voxel.prefs");
-		ZPlayerPrefs.FilePath = Path.Combine(dir, "voxel.zprefs");
-		SIS.DBManager.FilePath = Path.Combine(dir, "voxel.sisdb");
+		TestSupport.FreshSave();
 		PhotonRelay relay = PhotonRelay.Start(0);
 		PhotonNetwork.RelayPort = relay.Port;
 		Host.Reset();

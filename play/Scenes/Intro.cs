@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// The starter pick with the Professor (Tut). The code does not name this scene; it is "Tut" after its
@@ -11,9 +12,7 @@ static class IntroScenes
 {
 	static GameObject Go(string name, Transform parent, Vector3 pos, bool active = true)
 	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.SetParent(parent, false);
-		g.transform.position = pos;
+		var g = Obj(name, parent, pos);
 		g.SetActive(active);
 		return g;
 	}

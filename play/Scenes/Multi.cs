@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// The online scenes. Each client joins through the relay (PHOTON_HOST/PHOTON_PORT); two play
@@ -41,11 +42,7 @@ public static class MultiScenes
 		GameObject ground = Obj("Ground", null, new Vector3(0, -0.5f, 0));
 		ground.tag = "Ground";
 		ground.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
-		GameObject dead = Obj("DeadZone", null, new Vector3(0, -25, 0));
-		BoxCollider dz = dead.AddComponent<BoxCollider>();
-		dz.isTrigger = true;
-		dz.size = new Vector3(400, 10, 400);
-		dead.AddComponent<OnlineDeadTrigger>();
+		Trigger("DeadZone", new Vector3(0, -25, 0), new Vector3(400, 10, 400)).AddComponent<OnlineDeadTrigger>();
 		Obj("HoldOn", null, Vector3.zero);
 
 		GameObject standby = Obj("StandbyCam", null, new Vector3(0, 10, -10));
@@ -345,6 +342,10 @@ public static class MultiScenes
 		ui.EnemyIMG2 = Img("EnemyIMG2", request.transform);
 		ui.AcceptButton = Btn("AcceptButton", request.transform, null);
 		ui.DenyButon = Btn("DenyButon", request.transform, null);
+		// An unanswered request (RecieveRequest set "Battling") closes after 10 s and frees the player.
+		TurnOff timeout = request.AddComponent<TurnOff>();
+		timeout.seconds = 10;
+		timeout.CurrentScene = TurnOff.Scene.Battle;
 		request.SetActive(false);
 		ui.EnemySlider = Obj("EnemySlider", cv.transform, Vector3.zero);
 		ui.EnemyName2 = Txt("EnemyName2", ui.EnemySlider.transform, "");
@@ -508,9 +509,7 @@ public static class MultiScenes
 			else
 			{
 				c.AddComponent<Pokemon>();
-				Type speciesScript = typeof(BattlePlayer).Assembly.GetType(species);
-				if (speciesScript != null && typeof(MonoBehaviour).IsAssignableFrom(speciesScript))
-					c.AddComponent(speciesScript);
+				SpeciesScript(c);
 				c.AddComponent<UglyTackle>().HitSpot = hitSpot;
 			}
 			HealthBarOn(c.transform);
@@ -523,69 +522,7 @@ public static class MultiScenes
 		return hgo;
 	}
 
-	static void HealthBarOn(Transform creature)
-	{
-		GameObject hb = Obj("HealthBar", creature, new Vector3(0, 2, 0));
-		hb.AddComponent<Canvas>();
-		HealthBar bar = hb.AddComponent<HealthBar>();
-		bar.LevelText = Txt("LevelText", hb.transform, "");
-		bar.HealthText = Txt("HealthText", hb.transform, "");
-		bar.XPText = Txt("XPText", hb.transform, "");
-		bar.Bar = BarOn("Bar", hb.transform);
-		bar.XPBar = BarOn("XPBar", hb.transform);
-	}
-
-	static Barscript BarOn(string name, Transform parent)
-	{
-		GameObject go = Obj(name, parent, Vector3.zero);
-		Barscript b = go.AddComponent<Barscript>();
-		b.content = Img(name + "Fill", go.transform);
-		return b;
-	}
-
-	/// <summary>The species a PokemonHolder field holds ("venusar" is Venusaur).</summary>
-	static string Species(string field)
-	{
-		if (field == "venusar") return "Venusaur";
-		return char.ToUpperInvariant(field[0]) + field.Substring(1);
-	}
-
 	// ================================================================ helpers
-
-	static GameObject Obj(string name, Transform parent, Vector3 localPosition)
-	{
-		GameObject go = new GameObject(name);
-		if (parent != null) go.transform.SetParent(parent, false);
-		go.transform.localPosition = localPosition;
-		return go;
-	}
-
-	static Text Txt(string name, Transform parent, string text)
-	{
-		Text t = Obj(name, parent, Vector3.zero).AddComponent<Text>();
-		t.text = text;
-		return t;
-	}
-
-	static Image Img(string name, Transform parent)
-	{
-		return Obj(name, parent, Vector3.zero).AddComponent<Image>();
-	}
-
-	/// <summary>A Button (with its Image) whose onClick calls the method, as set in the inspector.</summary>
-	static Button Btn(string name, Transform parent, UnityAction onClick)
-	{
-		return Btn(Obj(name, parent, Vector3.zero), onClick);
-	}
-
-	static Button Btn(GameObject go, UnityAction onClick)
-	{
-		Image img = go.AddComponent<Image>();
-		Button b = go.AddComponent<Button>();
-		b.targetGraphic = img;
-		if (onClick != null) b.onClick.AddListener(onClick);
-		return b;
-	}
 
 	static EventTrigger.Entry Entry(EventTriggerType type, UnityAction<BaseEventData> call)
 	{
@@ -593,21 +530,5 @@ public static class MultiScenes
 		e.eventID = type;
 		e.callback.AddListener(call);
 		return e;
-	}
-
-	static void Set(object target, string field, object value)
-	{
-		target.GetType().GetField(field).SetValue(target, value);
-	}
-
-	/// <summary>Blank art for every Sprite and AudioClip field the inspector would fill, named after the field.</summary>
-	static void Placeholders(object target)
-	{
-		foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			if (f.GetValue(target) != null) continue;
-			if (f.FieldType == typeof(Sprite)) f.SetValue(target, new Sprite(f.Name));
-			else if (f.FieldType == typeof(AudioClip)) f.SetValue(target, new AudioClip(f.Name));
-		}
 	}
 }

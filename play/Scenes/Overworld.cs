@@ -1,9 +1,8 @@
 // Scene builders for the story overworld, "Outside" to "Outside5": what the editor's scene files hold.
-using System;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// The story overworld areas. Every area has the same layout (the player spawns at the origin on a
@@ -44,8 +43,7 @@ public static class OverworldScenes
 		Obj("CenterReturn", null, new Vector3(20, 0, -6));
 
 		Audio_Story aS = Obj("Audio", null, Vector3.zero).AddComponent<Audio_Story>();
-		foreach (FieldInfo f in typeof(Audio_Story).GetFields())
-			if (f.FieldType == typeof(AudioClip)) f.SetValue(aS, Clip(f.Name));
+		Placeholders(aS);
 		aS.voices = new AudioClip[] { Clip("Voice1"), Clip("Voice2") };
 
 		// ---- manager (Manager, MoveList_Story and Executer share one object) ----
@@ -82,8 +80,7 @@ public static class OverworldScenes
 		CanvasHolder C = canvas.AddComponent<CanvasHolder>();
 		Transform cv = canvas.transform;
 		M.canvas = cv;
-		foreach (FieldInfo f in typeof(UIHolder).GetFields())
-			if (f.FieldType == typeof(Sprite)) f.SetValue(ui, Spr(f.Name));
+		Placeholders(ui);
 
 		ui.blk = Img("Black", cv);
 		ui.blk.color = Color.black;
@@ -117,7 +114,7 @@ public static class OverworldScenes
 		ui.Badge2 = Img("Badge2", badges.transform);
 		ui.Badge3 = Img("Badge3", badges.transform);
 		ui.Badge4 = Img("Badge4", badges.transform);
-		GameObject winner = Asset("BadgeWinner");
+		GameObject winner = Prefab("BadgeWinner");
 		winner.AddComponent<Animator>();
 		Txt("BadgeWinnerText", winner.transform, "");
 		Img("Image", winner.transform);
@@ -245,8 +242,7 @@ public static class OverworldScenes
 		// Center: the nurse heals the party.
 		GameObject center = Trigger("Center", new Vector3(20, 0, 0), new Vector3(4, 4, 4));
 		ImageHolder im = center.AddComponent<ImageHolder>();
-		foreach (FieldInfo f in typeof(ImageHolder).GetFields())
-			if (f.FieldType == typeof(Material)) f.SetValue(im, Mat(f.Name));
+		Placeholders(im);
 		CenterTrigger ct = center.AddComponent<CenterTrigger>();
 		for (int i = 1; i <= 6; i++)
 			Set(ct, "s" + i, Obj("Display" + i, center.transform, Vector3.zero).AddComponent<MeshRenderer>());
@@ -259,17 +255,7 @@ public static class OverworldScenes
 		M.MartGO = Message(Trigger("MartCounter", new Vector3(40, 0, 0), new Vector3(2, 4, 2)), "Prompt", "PromptOff");
 
 		// Trainer: sees the player within its trigger and starts a battle.
-		GameObject tr = Trigger("Youngster1", new Vector3(50, 0, 0), new Vector3(6, 4, 6));
-		tr.AddComponent<Animator>();
-		tr.AddComponent<Look>();
-		Trainer trainer = tr.AddComponent<Trainer>();
-		trainer.head = Obj("Head", tr.transform, new Vector3(0, 1.7f, 0)).transform;
-		GameObject lose = Trigger("YoungsterTalk", new Vector3(50, 0, 0), new Vector3(2, 4, 2));
-		lose.transform.SetParent(tr.transform);
-		TriggerTalk loseTalk = lose.AddComponent<TriggerTalk>();
-		loseTalk.person = "Youngster"; loseTalk.msg = "You're too strong!";
-		trainer.LoseTrigger = lose;
-		trainer.Name = "Youngster";
+		Trainer trainer = TrainerAt("Youngster1", new Vector3(50, 0, 0), "Head", "Youngster", "You're too strong!");
 		trainer.CatchPhrase = "My Pixel Monsters are the best!";
 		trainer.GoldAmount = 10;
 		trainer.EnemySlot1 = "Rattata"; trainer.Slot1Level = 3;
@@ -366,8 +352,7 @@ public static class OverworldScenes
 
 		GameObject panel = Obj("BattlePanel", cv, Vector3.zero);
 		MoveImageUpdater miu = panel.AddComponent<MoveImageUpdater>();
-		foreach (FieldInfo f in typeof(MoveImageUpdater).GetFields())
-			if (f.FieldType == typeof(Sprite)) f.SetValue(miu, Spr(f.Name));
+		Placeholders(miu);
 		BattlePanel_Story bp = panel.AddComponent<BattlePanel_Story>();
 		Transform t = panel.transform;
 		bp.battleText = battleText;
@@ -470,9 +455,7 @@ public static class OverworldScenes
 			ch.DeadSpot = enemy ? enemyDead : myDead;
 			if (!enemy)
 			{
-				Type speciesScript = typeof(Player_Story).Assembly.GetType(species);
-				if (speciesScript != null && typeof(MonoBehaviour).IsAssignableFrom(speciesScript))
-					c.AddComponent(speciesScript);
+				SpeciesScript(c);
 				c.AddComponent<UglyTackle>().HitSpot = hitSpot;
 			}
 			HealthBarOn(c.transform);
@@ -488,55 +471,11 @@ public static class OverworldScenes
 
 		// CurrentHealth makes its hit effect from this resource.
 		if (Resources.Load("Attacked") == null)
-			Resources.Register("Attacked", Asset("Attacked"));
+			Resources.Register("Attacked", Prefab("Attacked"));
 		return ph;
 	}
 
-	static void HealthBarOn(Transform creature)
-	{
-		GameObject hb = Obj("HealthBar", creature, new Vector3(0, 2, 0));
-		hb.AddComponent<Canvas>();
-		HealthBar bar = hb.AddComponent<HealthBar>();
-		bar.LevelText = Txt("LevelText", hb.transform, "");
-		bar.HealthText = Txt("HealthText", hb.transform, "");
-		bar.XPText = Txt("XPText", hb.transform, "");
-		bar.Bar = BarOn("Bar", hb.transform);
-		bar.XPBar = BarOn("XPBar", hb.transform);
-	}
-
-	static Barscript BarOn(string name, Transform parent)
-	{
-		GameObject go = Obj(name, parent, Vector3.zero);
-		Barscript b = go.AddComponent<Barscript>();
-		b.content = Img(name + "Fill", go.transform);
-		return b;
-	}
-
-	/// <summary>The species a PokemonHolder field holds ("venusar" is Venusaur).</summary>
-	static string Species(string field)
-	{
-		if (field == "venusar") return "Venusaur";
-		return char.ToUpperInvariant(field[0]) + field.Substring(1);
-	}
-
 	// ---------------------------------------------------------------- helpers
-
-	static GameObject Obj(string name, Transform parent, Vector3 localPosition)
-	{
-		GameObject go = new GameObject(name);
-		if (parent != null) go.transform.SetParent(parent, false);
-		go.transform.localPosition = localPosition;
-		return go;
-	}
-
-	static GameObject Trigger(string name, Vector3 position, Vector3 size)
-	{
-		GameObject go = Obj(name, null, position);
-		BoxCollider bc = go.AddComponent<BoxCollider>();
-		bc.isTrigger = true;
-		bc.size = size;
-		return go;
-	}
 
 	static GameObject Message(GameObject go, string message, string leave)
 	{
@@ -546,53 +485,10 @@ public static class OverworldScenes
 		return go;
 	}
 
-	static Text Txt(string name, Transform parent, string text)
-	{
-		Text t = Obj(name, parent, Vector3.zero).AddComponent<Text>();
-		t.text = text;
-		return t;
-	}
-
-	static Image Img(string name, Transform parent)
-	{
-		return Obj(name, parent, Vector3.zero).AddComponent<Image>();
-	}
-
-	/// <summary>A Button (with its Image) whose onClick calls the method, as set in the inspector.</summary>
-	static Button Btn(string name, Transform parent, UnityAction onClick)
-	{
-		return Btn(Obj(name, parent, Vector3.zero), onClick);
-	}
-
-	static Button Btn(GameObject go, UnityAction onClick)
-	{
-		Image img = go.AddComponent<Image>();
-		Button b = go.AddComponent<Button>();
-		b.targetGraphic = img;
-		if (onClick != null) b.onClick.AddListener(onClick);
-		return b;
-	}
-
-	static void Set(object target, string field, object value)
-	{
-		target.GetType().GetField(field).SetValue(target, value);
-	}
-
-	// ---- placeholders for the art the scene files reference ----
-
-	static GameObject Asset(string name)
-	{
-		return Host.Prefab(name);
-	}
-
 	static GameObject Scenery(string name)
 	{
-		GameObject go = Asset(name);
+		GameObject go = Prefab(name);
 		Obj("Floor", go.transform, Vector3.zero).AddComponent<MeshRenderer>();
 		return go;
 	}
-
-	static Sprite Spr(string name) { return new Sprite(name); }
-	static AudioClip Clip(string name) { return new AudioClip(name); }
-	static Material Mat(string name) { return new Material(name); }
 }

@@ -1,9 +1,9 @@
 // Story battles (wild and trainer) fought from the overworld: the parts of the battle view the story
 // battle scripts expect on the enemy models, added to the overworld's "Outside".
-using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// What every overworld area (OverworldScenes.BuildOutside) holds for its story battles: the battle
@@ -24,27 +24,7 @@ public static class StoryBattleScenes
 		GameObject.Find("PokemonPanel").transform.SetParent(GameObject.Find("RegScreen").transform, false);
 
 		// The Rock gym's leader: stops the player on sight, fights, pays and gives the Rock Badge.
-		GameObject tr = new GameObject("Brock");
-		tr.transform.position = new Vector3(-50, 0, 0);
-		BoxCollider sight = tr.AddComponent<BoxCollider>();
-		sight.isTrigger = true;
-		sight.size = new Vector3(6, 4, 6);
-		tr.AddComponent<Animator>();
-		tr.AddComponent<Look>();
-		Trainer brock = tr.AddComponent<Trainer>();
-		GameObject head = new GameObject("BrockHead");
-		head.transform.SetParent(tr.transform, false);
-		head.transform.localPosition = new Vector3(0, 1.7f, 0);
-		brock.head = head.transform;
-		GameObject lose = new GameObject("BrockTalk");
-		lose.transform.SetParent(tr.transform, false);
-		BoxCollider talk = lose.AddComponent<BoxCollider>();
-		talk.isTrigger = true;
-		talk.size = new Vector3(2, 4, 2);
-		TriggerTalk t = lose.AddComponent<TriggerTalk>();
-		t.person = "Brock"; t.msg = "You earned that badge!";
-		brock.LoseTrigger = lose;
-		brock.Name = "Brock";
+		Trainer brock = TrainerAt("Brock", new Vector3(-50, 0, 0), "BrockHead", "Brock", "You earned that badge!");
 		brock.CatchPhrase = "My rock-hard will is unbeatable!";
 		brock.GoldAmount = 50;
 		brock.EnemySlot1 = "Geodude"; brock.Slot1Level = 6;
@@ -67,18 +47,14 @@ public static class StoryBattleScenes
 			bool enemy = f.Name.StartsWith("e_");
 			if (enemy)
 			{
-				Type speciesScript = typeof(Player_Story).Assembly.GetType(c.name);
-				if (speciesScript != null && typeof(MonoBehaviour).IsAssignableFrom(speciesScript) && c.GetComponent(speciesScript) == null)
-					c.AddComponent(speciesScript);
+				SpeciesScript(c);
 				if (c.GetComponent<UglyTackle>() == null)
 					c.AddComponent<UglyTackle>().HitSpot = hitSpot;
 			}
 			HealthBar hb = c.GetComponentInChildren<HealthBar>(true);
 			if (hb != null && hb.Bar != null && hb.Bar.valueText == null)
 			{
-				GameObject number = new GameObject((enemy ? "Enemy " : "My ") + c.name + " HP");
-				number.transform.SetParent(hb.Bar.transform, false);
-				hb.Bar.valueText = number.AddComponent<Text>();
+				hb.Bar.valueText = Obj((enemy ? "Enemy " : "My ") + c.name + " HP", hb.Bar.transform, Vector3.zero).AddComponent<Text>();
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// The tutorial episodes' scenes: "1" (rival cutscene and fight, One), "2" (the professor episode,
@@ -14,8 +15,7 @@ static class TutorialScenes
 
 	static GameObject Go(string name, Transform parent = null, bool active = true)
 	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.SetParent(parent, false);
+		var g = Obj(name, parent, Vector3.zero);
 		g.SetActive(active);
 		return g;
 	}
@@ -52,11 +52,7 @@ static class TutorialScenes
 	/// <summary>A trigger box whose TriggerMessage sends message (and leave on exit) to target.</summary>
 	static TriggerMessage Trigger(string name, Transform parent, Vector3 pos, Vector3 size, GameObject target, string message, string leave = null, bool destroy = false)
 	{
-		var g = Go(name, parent, pos);
-		var box = g.AddComponent<BoxCollider>();
-		box.isTrigger = true;
-		box.size = size;
-		var tm = g.AddComponent<TriggerMessage>();
+		var tm = TriggerBox(Go(name, parent, pos), size).AddComponent<TriggerMessage>();
 		tm.Message = message;
 		tm.MessageLeave = leave;
 		tm.GO = target;
@@ -235,8 +231,8 @@ static class TutorialScenes
 		three.cc = Txt("cc", ui);
 		three.pkmSlot = Add<Image>("pkmSlot", ui);
 		three.healthbar = Add<Image>("healthbar", ui);
-		three.bulbasaur_ = Sprite("bulbasaur");
-		three.squirtle_ = Sprite("squirtle");
+		three.bulbasaur_ = Spr("bulbasaur");
+		three.squirtle_ = Spr("squirtle");
 		var res = Go("Resources", ui);
 		Add<Image>("Diamonds", res.transform);
 		Add<Image>("Gold", res.transform);
@@ -345,10 +341,10 @@ static class TutorialScenes
 		two.top = Add<Image>("top", ui);
 		two.bttm = Add<Image>("bttm", ui);
 		two.pkmIMG = Add<Image>("pkmIMG", ui);
-		two.up = Sprite("up");
-		two.down = Sprite("down");
-		two.squir = Sprite("squir");
-		two.bulb = Sprite("bulb");
+		two.up = Spr("up");
+		two.down = Spr("down");
+		two.squir = Spr("squir");
+		two.bulb = Spr("bulb");
 		var anim = Go("AnimPanel", ui);
 		anim.AddComponent<Animation>();
 		anim.AddComponent<AudioSource>().clip = Clip("LogOn");
@@ -494,10 +490,7 @@ static class TutorialScenes
 		var girlRoot = Go("Mary", et, new Vector3(4, 0, 2));
 		var girl = Go("Female", girlRoot.transform, new Vector3(4, 0, 2));
 		na.femaleAnim = girl.AddComponent<Animator>();
-		var talk = girl.AddComponent<BoxCollider>();
-		talk.isTrigger = true;
-		talk.size = new Vector3(3, 2, 3);
-		var tm = girl.AddComponent<TriggerMessage>();
+		var tm = TriggerBox(girl, new Vector3(3, 2, 3)).AddComponent<TriggerMessage>();
 		tm.Message = "Talk";
 		tm.MessageLeave = "LeaveGirl";
 		tm.GO = root;
@@ -541,9 +534,4 @@ static class TutorialScenes
 		s.xpBar = Add<Barscript>("XPBarUI", parent);
 		return s;
 	}
-
-	// Missing art: blank placeholders named as the scene would have them.
-	static AudioClip Clip(string name) { return new AudioClip(name); }
-	static Sprite Sprite(string name) { return new Sprite(name); }
-	static GameObject Prefab(string name) { return Host.Prefab(name); }
 }

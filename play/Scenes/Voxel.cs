@@ -2,10 +2,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
+using static Build;
 
 /// <summary>
 /// The voxel scenes. The block catalogue "Blocks" (the names of Blocks.cs, each with its kind) is an
@@ -279,49 +278,6 @@ public static class VoxelScenes
 		Resources.Register(name, go);
 		return go;
 	}
-
-	// ---- helpers ----
-
-	static GameObject Obj(string name, Transform parent, Vector3 localPosition)
-	{
-		GameObject go = new GameObject(name);
-		if (parent != null) go.transform.SetParent(parent, false);
-		go.transform.localPosition = localPosition;
-		return go;
-	}
-
-	static Text Txt(string name, Transform parent, string text)
-	{
-		Text t = Obj(name, parent, Vector3.zero).AddComponent<Text>();
-		t.text = text;
-		return t;
-	}
-
-	static Image Img(string name, Transform parent)
-	{
-		return Obj(name, parent, Vector3.zero).AddComponent<Image>();
-	}
-
-	static Button Btn(string name, Transform parent, UnityAction onClick)
-	{
-		return Btn(Obj(name, parent, Vector3.zero), onClick);
-	}
-
-	static Button Btn(GameObject go, UnityAction onClick)
-	{
-		Image img = go.AddComponent<Image>();
-		Button b = go.AddComponent<Button>();
-		b.targetGraphic = img;
-		if (onClick != null) b.onClick.AddListener(onClick);
-		return b;
-	}
-
-	static void Set(object target, string field, object value)
-	{
-		target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
-	}
-
-	static AudioClip Clip(string name) { return new AudioClip(name); }
 }
 
 /// <summary>

@@ -587,18 +587,36 @@ public static class PhotonNetwork
         Send(PhotonWire.OpEvent, false, to, actor, bufferKey, payload);
     }
 
+    /// <summary>
+    /// Operations wait in a queue and leave together once per frame, as PUN's PhotonHandler sends its queue after the
+    /// scripts' Start and Update (so a PhotonNetwork.Instantiate and the properties set in the new object's Start reach
+    /// the others together). One that expects a reply (connect, join, leave) goes at once, after those queued before it.
+    /// </summary>
+    static readonly List<byte[]> outgoing = new List<byte[]>();
+
     static void Send(byte code, bool expectsReply, params object[] fields)
     {
         if (stream == null) return;
-        byte[] frame = PhotonWire.Frame(code, fields);
+        outgoing.Add(PhotonWire.Frame(code, fields));
+        if (expectsReply && SendQueued()) repliesRequested++;
+    }
+
+    static bool SendQueued()
+    {
+        if (outgoing.Count == 0) return true;
+        var all = new System.IO.MemoryStream();
+        foreach (byte[] frame in outgoing) all.Write(frame, 0, frame.Length);
+        outgoing.Clear();
         try
         {
-            stream.Write(frame, 0, frame.Length);
-            if (expectsReply) repliesRequested++;
+            if (stream == null) return false;
+            stream.Write(all.GetBuffer(), 0, (int)all.Length);
+            return true;
         }
         catch (Exception)
         {
             inbox.Enqueue(new KeyValuePair<byte, object[]>(Disconnected, new object[0]));
+            return false;
         }
     }
 
@@ -621,6 +639,7 @@ public static class PhotonNetwork
 
     static void CloseSocket()
     {
+        SendQueued();
         NetworkStream s = stream;
         stream = null;
         try { if (tcp != null) tcp.Close(); } catch (Exception) { }
@@ -667,6 +686,7 @@ public static class PhotonNetwork
     static PhotonNetwork()
     {
         Host.BeforeFrame += Tick;
+        Host.AfterFrame += () => SendQueued();
     }
 
     /// <summary>At the start of every frame (PUN's PhotonHandler): callbacks due, messages from the relay, then the owner's OnPhotonSerializeView.</summary>
