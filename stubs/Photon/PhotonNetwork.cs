@@ -59,7 +59,7 @@ public static class PhotonNetwork
     static NetworkStream stream;
     static Thread reader;
     static int peerId;
-    static long repliesRequested, received;
+    static long repliesRequested, received, framesSent;
     static long repliesArrived;
     static readonly ConcurrentQueue<KeyValuePair<byte, object[]>> inbox = new ConcurrentQueue<KeyValuePair<byte, object[]>>();
     static readonly List<KeyValuePair<string, object>> pendingCallbacks = new List<KeyValuePair<string, object>>();
@@ -148,6 +148,7 @@ public static class PhotonNetwork
             return true;
         }
         received = 0;
+        framesSent = 0;
         peerId = 0;
         repliesArrived = 0;
         repliesRequested = 0;
@@ -606,6 +607,7 @@ public static class PhotonNetwork
         if (outgoing.Count == 0) return true;
         var all = new System.IO.MemoryStream();
         foreach (byte[] frame in outgoing) all.Write(frame, 0, frame.Length);
+        framesSent += outgoing.Count;
         outgoing.Clear();
         try
         {
@@ -686,7 +688,7 @@ public static class PhotonNetwork
     static PhotonNetwork()
     {
         Host.BeforeFrame += Tick;
-        Host.AfterFrame += () => SendQueued();
+        Host.AfterFrame += () => { SendQueued(); WaitForPeers(); };
     }
 
     /// <summary>At the start of every frame (PUN's PhotonHandler): callbacks due, messages from the relay, then the owner's OnPhotonSerializeView.</summary>
@@ -734,6 +736,14 @@ public static class PhotonNetwork
         long sent = PhotonRelay.SentTo(RelayPort, peerId);
         if (sent >= 0)
             while (Interlocked.Read(ref received) < sent && sw.ElapsedMilliseconds < 5000 && tcp != null) Thread.Sleep(0);
+    }
+
+    /// <summary>With the relay in this process: waits until it has handled all this client sent and the test peers have read what it passed on.</summary>
+    static void WaitForPeers()
+    {
+        var sw = Stopwatch.StartNew();
+        while (tcp != null && PhotonRelay.SentTo(RelayPort, peerId, true) >= 0 && PhotonRelay.SentTo(RelayPort, peerId, true) < framesSent && sw.ElapsedMilliseconds < 5000) Thread.Sleep(0);
+        PhotonTestPeer.CatchUp();
     }
 
     static void Pace()

@@ -52,14 +52,14 @@ public sealed class PhotonRelay : IDisposable
     static readonly List<PhotonRelay> running = new List<PhotonRelay>();
 
     /// <summary>Frames this process's relay on that port has written to the connection with that id (-1 when no such relay runs here).</summary>
-    internal static long SentTo(int port, int peerId)
+    internal static long SentTo(int port, int peerId, bool handled = false)
     {
         lock (running)
             foreach (PhotonRelay r in running)
                 if (r.Port == port)
                     lock (r.sync)
                         foreach (Peer p in r.peers)
-                            if (p.Id == peerId) return Interlocked.Read(ref p.Sent);
+                            if (p.Id == peerId) return handled ? p.Handled : Interlocked.Read(ref p.Sent);
         return -1;
     }
 
@@ -79,7 +79,7 @@ public sealed class PhotonRelay : IDisposable
         public TcpClient Client;
         public Stream Stream;
         public readonly object WriteLock = new object();
-        public long Sent;
+        public long Sent, Handled;
         public bool Connected;
         public string Version = "";
         public string Name = "";
@@ -152,7 +152,7 @@ public sealed class PhotonRelay : IDisposable
             byte code;
             object[] f;
             while (!stopped && PhotonWire.Read(p.Stream, out code, out f))
-                lock (sync) Handle(p, code, f);
+                lock (sync) { Handle(p, code, f); p.Handled++; }
         }
         catch (Exception) { }
         lock (sync)

@@ -34,7 +34,9 @@ public sealed class PhotonTestPeer : IDisposable
     readonly NetworkStream stream;
     readonly object sync = new object();
     readonly Queue<KeyValuePair<byte, object[]>> replies = new Queue<KeyValuePair<byte, object[]>>();
-    int nextSub;
+    int nextSub, port, relayId;
+    long read;
+    static readonly List<PhotonTestPeer> live = new List<PhotonTestPeer>();
 
     public string Name = "";
     public int ActorNr { get; private set; }
@@ -58,6 +60,8 @@ public sealed class PhotonTestPeer : IDisposable
         tcp = new TcpClient();
         tcp.NoDelay = true;
         tcp.Connect(host, port);
+        this.port = port;
+        lock (live) live.Add(this);
         stream = tcp.GetStream();
         new Thread(ReadLoop) { IsBackground = true, Name = "PhotonTestPeer" }.Start();
     }
@@ -66,7 +70,9 @@ public sealed class PhotonTestPeer : IDisposable
 
     public bool Connect(string gameVersion)
     {
-        return Ask(PhotonWire.OpConnect, gameVersion ?? "", Name).Key == PhotonWire.Connected;
+        KeyValuePair<byte, object[]> r = Ask(PhotonWire.OpConnect, gameVersion ?? "", Name);
+        if (r.Key == PhotonWire.Connected) relayId = (int)r.Value[0];
+        return r.Key == PhotonWire.Connected;
     }
 
     public bool CreateRoom(string roomName, int maxPlayers = 0)
@@ -152,7 +158,18 @@ public sealed class PhotonTestPeer : IDisposable
 
     public void Dispose()
     {
+        lock (live) live.Remove(this);
         try { tcp.Close(); } catch (Exception) { }
+    }
+
+    /// <summary>Waits until each peer has read all that a relay in this process sent it (the local client calls it after sending its frame).</summary>
+    internal static void CatchUp()
+    {
+        PhotonTestPeer[] all;
+        lock (live) all = live.ToArray();
+        var sw = System.Diagnostics.Stopwatch.StartNew();
+        foreach (PhotonTestPeer p in all)
+            while (Interlocked.Read(ref p.read) < PhotonRelay.SentTo(p.port, p.relayId) && sw.ElapsedMilliseconds < 5000) Thread.Sleep(0);
     }
 
     void Tell(byte code, params object[] fields)
@@ -214,6 +231,7 @@ public sealed class PhotonTestPeer : IDisposable
                 lock (sync)
                 {
                     Handle(code, f);
+                    Interlocked.Increment(ref read);
                     if (PhotonWire.IsReply(code))
                     {
                         replies.Enqueue(new KeyValuePair<byte, object[]>(code, f));

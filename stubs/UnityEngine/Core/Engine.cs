@@ -377,6 +377,9 @@ namespace UnityEngine
 				else DestroyObject(go);
 			}
 			pendingDestroys.RemoveAll(kv => kv.Key.m_Destroyed);
+			// prefabs need no registry entry (Instantiate copies their tree); kept, every scene build's prefabs piled up and slowed each frame
+			objects.RemoveAll(IsAsset); components.RemoveAll(c => IsAsset(c.m_GameObject));
+			colliders.RemoveAll(c => IsAsset(c.m_GameObject)); bodies.RemoveAll(c => IsAsset(c.m_GameObject));
 			Compact();
 		}
 
