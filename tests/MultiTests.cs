@@ -300,7 +300,9 @@ public class MultiTests : IDisposable
 		Assert.True(peer.JoinRandomRoom());
 		peer.SetCustomProperties(new Hashtable { { "Ready", false }, { "Lost", false }, { "Changing", false }, { "TempWait", false },
 			{ "Potion", false }, { "Battling", false }, { "RequestSent", "" } });
-		bView = peer.Instantiate("CraftPlayer", new Vector3(0, 0, 3), Quaternion.Euler(0, 180, 0));
+		bView = peer.Instantiate("CraftPlayer", new Vector3(16, 50, 19), Quaternion.Euler(0, 180, 0));
+		// B's Observer streams its pose; A's copy otherwise eases toward (0,0,0).
+		peer.Serialize(bView, new Vector3(16, 50, 19), Quaternion.Euler(0, 180, 0), false, true, false);
 		Host.Run(10);
 	}
 

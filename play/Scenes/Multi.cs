@@ -282,7 +282,8 @@ public static class MultiScenes
 		if (Resources.Load("Attacked") == null)
 			Resources.Register("Attacked", Host.Prefab("Attacked"));
 
-		GameObject spawner = Obj("CraftSpawner", null, Vector3.zero);
+		// On the voxel ground: the top solid blocks are at y=49, so the surface is y=50.
+		GameObject spawner = Obj("CraftSpawner", null, new Vector3(16, 50, 16));
 		CraftSpawner cs = spawner.AddComponent<CraftSpawner>();
 		Transform s2 = Obj("CraftSpawn2", spawner.transform, new Vector3(0, 0, 3)).transform;
 		s2.rotation = Quaternion.Euler(0, 180, 0);
