@@ -1196,33 +1196,50 @@ public class Manager : MonoBehaviour
         }
     }
 
+    // The next form of each creature whose button OpenEvoPanel can enable.
+    static readonly Dictionary<string, string> Evolutions = new Dictionary<string, string>
+    {
+        { "Charmander", "Charmeleon" }, { "Charmeleon", "Charizard" },
+        { "Bulbasaur", "Ivysaur" }, { "Ivysaur", "Venusaur" },
+        { "Squirtle", "Wartortle" }, { "Wartortle", "Blastoise" },
+        { "Caterpie", "Metapod" }, { "Pidgey", "Pidgeotto" }, { "Pidgeotto", "Pidgeot" },
+        { "Rattata", "Raticate" }, { "Spearow", "Fearow" }, { "Ekans", "Arbok" },
+        { "Nidoran", "Nidorino" }, { "Zubat", "Golbat" }, { "Mankey", "Primeape" },
+        { "Geodude", "Graveler" }
+    };
+
+    static string NextForm(string name)
+    {
+        return Evolutions.TryGetValue(name, out var next) ? next : name;
+    }
+
     public void CheckEvolution(int slot)
     {
         // A slot number outside 1 to 6 starts nothing and charges nothing.
         switch (slot)
         {
             case 1:
-                StartCoroutine(Evolve(p.Slot1, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot1), slot));
                 break;
 
             case 2:
-                StartCoroutine(Evolve(p.Slot2, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot2), slot));
                 break;
 
             case 3:
-                StartCoroutine(Evolve(p.Slot3, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot3), slot));
                 break;
 
             case 4:
-                StartCoroutine(Evolve(p.Slot4, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot4), slot));
                 break;
 
             case 5:
-                StartCoroutine(Evolve(p.Slot5, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot5), slot));
                 break;
 
             case 6:
-                StartCoroutine(Evolve(p.Slot6, slot));
+                StartCoroutine(Evolve(NextForm(p.Slot6), slot));
                 break;
         }
     }
@@ -1245,11 +1262,9 @@ public class Manager : MonoBehaviour
         switch (slot)
         {
             case 1:
-                // The level is read before RecievePokemon runs and written back after it. The
-                // write uses the key built from whatever name Slot1 holds once that call returns,
-                // so the old level carries over to that name. Moving the read below the call would
-                // pick up the level already stored under the new name instead. Cases 2 to 6 follow
-                // the same order.
+                // The level is read under the old name before RecievePokemon runs and written
+                // back under the new form's name after it, so the old level carries over. Cases 2
+                // to 6 follow the same order.
                 var c = ZPlayerPrefs.GetInt(p.Slot1 + "Level");
                 p.RecievePokemon(slot, PKM);
                 ZPlayerPrefs.SetInt(p.Slot1 + "Level", c);
@@ -1281,8 +1296,7 @@ public class Manager : MonoBehaviour
                 break;
         }
 
-        // PKM is the name CheckEvolution passed in, which is the name the slot held when the
-        // button was pressed.
+        // PKM is the next form CheckEvolution passed in.
         p.currentPokemon = PKM;
 
         ui.blk.CrossFadeAlpha(0, 1, false);

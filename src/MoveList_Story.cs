@@ -229,6 +229,8 @@ public class MoveList_Story : MonoBehaviour
 		// opponent with its final level.
 		CurrentEnemyPokemonClass.Level = EnemyLevel;
 		E.enemyCH = i.GetComponent<CurrentHealth>();
+		// A new opponent can act from its first turn, even after Die(2) cleared the flag.
+		E.e_canAttack = true;
 		// Calls a method named "X" plus the species name plus "Stats" on the PokemonStats
 		// instance. For "Pidgey" that is "XPidgeyStats". By default Unity's SendMessage reports an
 		// error when no such method exists.
@@ -289,6 +291,7 @@ public class MoveList_Story : MonoBehaviour
 		// The health component is assigned before the stats message, the same order as in the wild
 		// setup.
 		E.enemyCH = i.GetComponent<CurrentHealth>();
+		E.e_canAttack = true;
 
 		PokemonStats.instance.SendMessage("X" + CurrentEnemyPokemon + "Stats", CurrentEnemyPokemonClass);
 

@@ -73,26 +73,6 @@ public class OverworldTests
 	}
 
 	[Fact]
-	public void Mart_ClerkOpensTheMarketAndAPurchaseAnswersUnpaid()
-	{
-		Host.Reset();
-		FreshSave(5);
-		Member(1, "Charmander", 5);
-		Load("Outside");
-		MoveTo(40, 0);
-		Host.RunSeconds(2);
-		Assert.True(Shown("Clerk : Hello"));
-		Assert.True(Active("MarketScreen"));
-		Assert.True(Host.Click("Buy_potion"));
-		Assert.Contains("[sis] purchase potion: failed (Billing is unavailable: potion was not paid.)", Host.Lines);
-		Assert.Equal(0, DBManager.GetPlayerData("potion").AsInt);
-		MoveTo(40, 10);
-		Host.RunSeconds(2);
-		Assert.False(Active("MarketScreen"));
-		Assert.True(Shown("Clerk : Have a great day!"));
-	}
-
-	[Fact]
 	public void Repel_KeepsWildCreaturesAwayUntilItRunsOut()
 	{
 		Host.Reset();
@@ -239,6 +219,7 @@ public class OverworldTests
 		Host.Reset();
 		FreshSave(5);
 		Member(1, "Charmander", 16);
+		Member(2, "Squirtle", 17);
 		DBManager.SetFunds("Diamonds", 19);
 		Load("Outside");
 		MoveTo(90, 0);
@@ -254,7 +235,18 @@ public class OverworldTests
 		Assert.Equal(15, DBManager.GetFunds("Diamonds"));
 		Host.RunSeconds(8.5f);
 		Assert.True(Shown("Your Pixel Monster evolved! Come Again!"));
-		Assert.Equal(16, ZPlayerPrefs.GetInt("CharmanderLevel"));
+		Assert.Equal("Charmeleon", ZPlayerPrefs.GetString("Slot1"));
+		Assert.Equal(16, ZPlayerPrefs.GetInt("CharmeleonLevel"));
+		Assert.Equal("Squirtle", ZPlayerPrefs.GetString("Slot2"));
+		Host.RunSeconds(2);
+		Assert.True(Host.Click("PartyButton"));
+		Assert.Equal("charmeleon", Host.Find("PartyIcon1").GetComponent<UnityEngine.UI.Image>().sprite.name);
+		MoveTo(90, 10);
+		Host.RunSeconds(2);
+		MoveTo(90, 0);
+		Host.RunSeconds(1);
+		Assert.False(Active("EvoPanel"));
+		Assert.Equal(2, Host.Lines.FindAll(l => l.EndsWith("You need at least 20 Diamonds to evolve a Pixel Monster!")).Count);
 	}
 
 	[Fact]
@@ -325,6 +317,55 @@ public class OverworldTests
 		Assert.Null(Host.Find("Debris"));
 		Load("Outside");
 		Assert.Null(Host.Find("Debris"));
+	}
+
+	[Fact]
+	public void Mart_GoodsBoughtWithGoldGoInTheBagAndTheBoughtPotionHealsInABattle()
+	{
+		Host.Reset();
+		FreshSave(5);
+		Member(1, "Charmander", 5, 5);
+		DBManager.SetFunds("Gold", 100);
+		Load("Outside");
+		MoveTo(40, 0);
+		Host.RunSeconds(2);
+		Assert.True(Shown("Clerk : Hello"));
+		Assert.True(Host.Click("Buy_potion"));
+		Assert.True(Host.Click("Buy_potion"));
+		Assert.True(Host.Click("Buy_pixelball"));
+		Assert.Equal(50, DBManager.GetFunds("Gold"));
+		Assert.Equal(2, DBManager.GetPlayerData("potion").AsInt);
+		Assert.Equal(1, DBManager.GetPlayerData("pixelball").AsInt);
+		MoveTo(40, 10);
+		Host.RunSeconds(2);
+		Assert.False(Active("MarketScreen"));
+		Assert.True(Shown("Clerk : Have a great day!"));
+		MoveTo(0, 30);
+		Input.SetAxis("Vertical", 1);
+		Assert.True(Host.RunUntil(() => Active("BattlePanel"), 60 * 40));
+		Input.SetAxis("Vertical", 0);
+		Assert.True(Host.Click("Bag"));
+		Host.RunSeconds(0.6f);
+		Assert.True(Host.Click("Potion"));
+		Host.RunSeconds(0.6f);
+		Assert.Equal(1, DBManager.GetPlayerData("potion").AsInt);
+		Assert.Equal(15f, ZPlayerPrefs.GetFloat("CharmanderHealth"));
+	}
+
+	[Fact]
+	public void Mart_AGoodDearerThanTheGoldLeftIsRefusedAndGoldIsUnchanged()
+	{
+		Host.Reset();
+		FreshSave(5);
+		Member(1, "Charmander", 5);
+		DBManager.SetFunds("Gold", 50);
+		Load("Outside");
+		MoveTo(40, 0);
+		Host.RunSeconds(2);
+		Assert.True(Host.Click("Buy_extremepotion"));
+		Assert.Contains("[sis] purchase extremepotion: failed (Insufficient funds.)", Host.Lines);
+		Assert.Equal(50, DBManager.GetFunds("Gold"));
+		Assert.Equal(0, DBManager.GetPlayerData("extremepotion").AsInt);
 	}
 
 	// ---- rules ----

@@ -15,7 +15,14 @@ public class StoryBattleTests
 	// Walks into the tall grass (here holding only the given species and level) until a wild battle is on.
 	static Player_Story Wild(string species = "Pidgey", int level = 2)
 	{
-		Player_Story p = Load("Outside");
+		Load("Outside");
+		return Encounter(species, level);
+	}
+
+	// The same walk in the scene already loaded.
+	static Player_Story Encounter(string species, int level)
+	{
+		Player_Story p = UnityEngine.Object.FindObjectOfType<Player_Story>();
 		EncounterArea grass = UnityEngine.Object.FindObjectOfType<EncounterArea>();
 		grass.Species = new[] { species };
 		grass.MinLevel = grass.MaxLevel = level;
@@ -208,11 +215,29 @@ public class StoryBattleTests
 	}
 
 	[Fact]
+	public void NextWildEnemy_ActsFromItsFirstTurn()
+	{
+		Host.Reset();
+		FreshSave();
+		Member(1, "Charmander", 6);
+		Member(2, "Squirtle", 5);
+		Wild();
+		FightUntil("Fight1", () => Seen("XPText: +"));
+		Host.RunSeconds(5);
+		Player_Story p = Encounter("Pidgey", 2);
+		Click("Switch");
+		Click("SwitchToSlot2");
+		Host.RunSeconds(4.5f);
+		AssertHit(PokemonStats.MaxHealth("Squirtle", 5) - ZPlayerPrefs.GetFloat("SquirtleHealth"), Pre(2, ML.CurrentEnemyPokemonClass.Attack, p.currentPokemonClass.Defense, 40), 1f);
+	}
+
+	[Fact]
 	public void Trainer_FightsTheWholeTeam_PaysAndGivesBeatKeyAndBadge()
 	{
 		Host.Reset();
 		FreshSave();
 		Member(1, "Geodude", 15);
+		Bag("potion", 1);
 		Player_Story p = Load("Outside");
 		Host.Find("Player").transform.position = new Vector3(-47, 0.5f, 0);
 		Assert.True(Host.RunUntil(() => Host.Find("BattlePanel").activeInHierarchy, 60 * 15));
@@ -220,6 +245,14 @@ public class StoryBattleTests
 		Assert.False(Host.Find("Run").GetComponent<Button>().interactable);
 		FightUntil("Fight2", () => ML.CurrentEnemyPokemon == "Onix");
 		Assert.True(p.T.Slot1Dead);
+		// The trainer's next creature acts from its first turn.
+		Click("Bag");
+		Host.RunSeconds(0.6f);
+		Click("Potion");
+		Host.RunSeconds(0.6f);
+		float healed = ZPlayerPrefs.GetFloat("GeodudeHealth");
+		Host.RunSeconds(4);
+		Assert.True(ZPlayerPrefs.GetFloat("GeodudeHealth") < healed);
 		FightUntil("Fight2", () => Host.Lines.Contains("[text] BattleText: Gained 50 Gold!"));
 		Assert.Equal(50, DBManager.GetFunds("Gold"));
 		Host.RunSeconds(8);
