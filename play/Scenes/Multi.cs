@@ -310,6 +310,7 @@ public static class MultiScenes
 		GameObject cv = Obj("BattleUI", null, Vector3.zero);
 		cv.AddComponent<Canvas>();
 		BattleUI ui = cv.AddComponent<BattleUI>();
+		cv.AddComponent<PurchaseListener>();
 		Placeholders(ui);
 
 		GameObject regular = Obj("RegularScreen", cv.transform, Vector3.zero);

@@ -78,6 +78,7 @@ public static class OverworldScenes
 		canvas.AddComponent<Canvas>();
 		UIHolder ui = canvas.AddComponent<UIHolder>();
 		CanvasHolder C = canvas.AddComponent<CanvasHolder>();
+		canvas.AddComponent<PurchaseListener>();
 		Transform cv = canvas.transform;
 		M.canvas = cv;
 		Placeholders(ui);

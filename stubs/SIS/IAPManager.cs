@@ -1,6 +1,7 @@
 // Stand-in for Simple IAP System's SIS.IAPManager: real-money purchases always answer unpaid; virtual-currency ones spend DBManager funds.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 namespace SIS
@@ -12,17 +13,24 @@ namespace SIS
         public static event Action<string> purchaseSucceededEvent;
         public static event Action<string> purchaseFailedEvent;
 
+        static Dictionary<string, string[]> products;
+
         /// <summary>
-        /// Products sold for in-game currency, as the game's code prices them (the arena's legendary
-        /// creatures cost 230 Diamonds, RoomManager.PaySelection). Every other id is a real-money product.
+        /// A product sold for in-game currency, from the game's store settings (IAPSettings.txt beside
+        /// the program, a line "id type currency price"); null for a real-money product.
         /// </summary>
-        public static readonly Dictionary<string, KeyValuePair<string, int>> VirtualProducts = new Dictionary<string, KeyValuePair<string, int>>
+        static string[] VirtualProduct(string id)
         {
-            { "zapdos", new KeyValuePair<string, int>("Diamonds", 230) },
-            { "articuno", new KeyValuePair<string, int>("Diamonds", 230) },
-            { "moltres", new KeyValuePair<string, int>("Diamonds", 230) },
-            { "mew", new KeyValuePair<string, int>("Diamonds", 230) },
-        };
+            if (products == null)
+            {
+                products = new Dictionary<string, string[]>();
+                foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "IAPSettings.txt")))
+                    if (line.Length > 0 && line[0] != '#')
+                        products[line.Split(' ')[0]] = line.Split(' ');
+            }
+            string[] product;
+            return products.TryGetValue(id ?? "", out product) ? product : null;
+        }
 
         /// <summary>Host.Reset: the scene's listeners are gone with their objects.</summary>
         internal static void ResetHostState()
@@ -48,8 +56,8 @@ namespace SIS
 
         public static void PurchaseProduct(string productId)
         {
-            KeyValuePair<string, int> price;
-            if (!VirtualProducts.TryGetValue(productId ?? "", out price))
+            string[] product = VirtualProduct(productId);
+            if (product == null)
             {
                 // No store is reachable here: a real-money purchase is never paid.
                 Failed(productId, "Billing is unavailable: " + productId + " was not paid.");
@@ -60,12 +68,13 @@ namespace SIS
                 Failed(productId, "Product already purchased.");
                 return;
             }
-            if (DBManager.GetFunds(price.Key) < price.Value)
+            int price = int.Parse(product[3]);
+            if (DBManager.GetFunds(product[2]) < price)
             {
                 Failed(productId, "Insufficient funds.");
                 return;
             }
-            DBManager.IncreaseFunds(price.Key, -price.Value);
+            DBManager.IncreaseFunds(product[2], -price);
             Succeeded(productId);
         }
 
@@ -77,7 +86,10 @@ namespace SIS
 
         static void Succeeded(string productId)
         {
-            DBManager.SetToPurchased(productId);
+            // A consumable is not marked purchased, so it can be bought again.
+            string[] product = VirtualProduct(productId);
+            if (product == null || product[1] != "consumable")
+                DBManager.SetToPurchased(productId);
             Host.Print("[sis] purchase " + productId + ": paid");
             if (purchaseSucceededEvent != null) purchaseSucceededEvent(productId);
         }
