@@ -80,6 +80,8 @@ public static class Program
 	}
 
 	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	// The words between the command and its last word: an axis or button name may hold spaces ("Mouse X").
+	static string Name(string[] a) { return string.Join(" ", a, 1, a.Length - 2); }
 
 	/// <summary>Runs one typed command; false ends the script.</summary>
 	public static bool Run(string line)
@@ -131,8 +133,8 @@ public static class Program
 					break;
 				}
 			case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), a[1], true), a[2] == "down"); break;
-			case "axis": Input.SetAxis(a[1], F(a[2])); break;
-			case "button": Input.SetButton(a[1], a[2] == "down"); break;
+			case "axis": Input.SetAxis(Name(a), F(a[a.Length - 1])); break;
+			case "button": Input.SetButton(Name(a), a[a.Length - 1] == "down"); break;
 			case "mouse": Input.SetMouseButton(int.Parse(a[1]), a[2] == "down"); break;
 			case "mousepos": Input.SetMousePosition(new Vector3(F(a[1]), F(a[2]), 0)); break; // mousepos X Y: screen pixels, origin bottom left
 			case "load": SceneManager_Load(rest); break;

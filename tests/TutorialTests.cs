@@ -168,14 +168,17 @@ public class TutorialTests
 	}
 
 	[Fact]
-	public void ThiefBattle_GrimersAcidGetsTheSameTypeBonus()
+	public void ThiefBattle_GrimersAcidGetsTheSameTypeBonusAndSpanishButtonLabels()
 	{
-		Begin("3", "Charmander");
+		Environment.SetEnvironmentVariable("PLAY_LANG", "Spanish"); // the system language, read at Host.Reset
+		try { Begin("3", "Charmander"); } finally { Environment.SetEnvironmentVariable("PLAY_LANG", null); }
 		var city = Find<Three>().gameObject;
 		city.SendMessage("Girl");
 		Wait(8.5f);
 		city.SendMessage("Rocket");
 		Assert.True(Host.RunUntil(() => Host.Find("Fight1") != null && Host.Find("Fight1").activeInHierarchy, 60 * 15));
+		Host.Run(1); // the panel's Start labels its buttons
+		Assert.True(Seen("BagText: Bolso") && Seen("RunText: correr") && Seen("SwitchText: Cambiar"));
 		var ml = Find<MoveList>();
 		float before = ml.Stat_.CurrentVal;
 		Host.Click("Fight1");

@@ -138,6 +138,7 @@ public class VoxelTests
 		GameObject mapObject = Map.instance.gameObject;
 		Assert.True(Host.Click("Offline"));
 		Assert.True(Host.RunUntil(() => Host.Lines.Contains("[scene] Game"), 200));
+		Host.Run(3);
 
 		Assert.Same(mapObject, Map.instance.gameObject);
 		Assert.True(Count(b => b.name == Blocks.water) > 1000);
@@ -524,7 +525,7 @@ public class VoxelTests
 		Vector3 start = player.transform.position;
 
 		UltimateJoystick.SetPosition("Movement", new Vector2(0, 1));
-		Input.SetAxis("Mouse X", 1);
+		Program.Run("axis Mouse X 1");
 		Host.RunSeconds(1);
 		UltimateJoystick.ReleaseAll();
 
@@ -546,6 +547,8 @@ public class VoxelTests
 		Host.Run(1);
 		Assert.False(gui.GetComponent<GameGUI>().enabled);
 		Assert.True(gui.GetComponent<PauseGUI>().enabled);
+		Host.Run(1);
+		Assert.Contains("[text] GUI: Paused", Host.Lines);
 
 		GUI.PressNext("Resume");
 		Host.Run(1);

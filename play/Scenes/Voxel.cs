@@ -15,7 +15,7 @@ using static Build;
 /// "SpawningArea", "Main Camera" with MouseLook), "Water", "VoxelManager" (creature tiers),
 /// "GUI" (GameState, GameGUI, PauseGUI off), "Fireworks" (FireworkAssembly with four rockets),
 /// "Debris" (ExplodeForce on a Rigidbody), "VoxelReport" (prints what was built one frame after
-/// the generation). A map made by the island start is kept and used.
+/// the generation). A map made by the island start is kept and used as it is (no FlatMapGenerator then).
 /// "Craft": "Generator" (IslandGeneratorGUI, TerrainGenerator, IslandGenerator, AudioSource), "Map"
 /// (Map, MapManager), a canvas with buttons "Offline", "Online", "Connect", "JoinRandom", "Create",
 /// "JoinRooms", "DeleteTabs", "More", "Less", "Menu", the "MultiplayerButtonPanel", "Rooms" list,
@@ -128,16 +128,19 @@ public static class VoxelScenes
 	static void BuildWorld(bool online)
 	{
 		GameObject map = Obj("Map", null, Vector3.zero);
-		// A map that came from the island start (kept across the load) is the one the world uses.
-		if (Map.instance == null || online)
-			map.AddComponent<Map>();
 		map.AddComponent<MapManager>().blockSets = new BlockSet[] { Catalogue() };
-		FlatMapGenerator gen = map.AddComponent<FlatMapGenerator>();
-		gen.trees = Trees(map.transform);
-		gen.flora = new RandomBlock[] {
-			Flora(Blocks.flower, 1f), Flora(Blocks.flower2, 1f), Flora(Blocks.lowgrass, 4f),
-			Flora(Blocks.highgrass, 2f), Flora(Blocks.fungus, 0.5f),
-		};
+		// A map that came from the island start (kept across the load) is the world, as generated
+		// there: the editor's scene for the island has no generator.
+		if (Map.instance == null || online)
+		{
+			map.AddComponent<Map>();
+			FlatMapGenerator gen = map.AddComponent<FlatMapGenerator>();
+			gen.trees = Trees(map.transform);
+			gen.flora = new RandomBlock[] {
+				Flora(Blocks.flower, 1f), Flora(Blocks.flower2, 1f), Flora(Blocks.lowgrass, 4f),
+				Flora(Blocks.highgrass, 2f), Flora(Blocks.fungus, 0.5f),
+			};
+		}
 
 		VoxelManager vm = Obj("VoxelManager", null, Vector3.zero).AddComponent<VoxelManager>();
 		vm.Commons = Prefabs(Creatures[0]);

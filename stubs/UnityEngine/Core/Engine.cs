@@ -264,6 +264,7 @@ namespace UnityEngine
 		internal static void RunUpdates(int which)
 		{
 			int n = components.Count;
+			if (which == 3) GUI.NextPass();
 			for (int i = 0; i < n; i++)
 			{
 				Component c = components[i];
@@ -271,9 +272,11 @@ namespace UnityEngine
 				Callbacks cb = CallbacksOf(c);
 				Action a = which == 0 ? cb.fixedUpdate : which == 1 ? cb.update : which == 2 ? cb.lateUpdate : cb.onGUI;
 				if (a == null) continue;
+				if (which == 3) GUI.s_Owner = c; // the owner of the labels it shows
 				try { a(); }
 				catch (Exception e) { Report(e, c.GetType().Name + (which == 0 ? ".FixedUpdate" : which == 1 ? ".Update" : which == 2 ? ".LateUpdate" : ".OnGUI")); }
 			}
+			GUI.s_Owner = null;
 		}
 
 		// ---- invoke ----

@@ -33,7 +33,8 @@ namespace UnityEngine
 			}
 		}
 
-		// Destroys everything in the scene (no callbacks); keeps scene builders and Resources; clears time, input, coroutines, lines.
+		// Destroys everything in the scene (no callbacks); keeps scene builders and Resources; clears time, input, coroutines, lines;
+		// the system language from env PLAY_LANG (a SystemLanguage name), default English.
 		public static void Reset()
 		{
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -46,7 +47,7 @@ namespace UnityEngine
 			Screen.Reset();
 			Scenes.s_Pending.Clear();
 			Scenes.s_Active = null;
-			Application.systemLanguage = SystemLanguage.English;
+			Application.systemLanguage = Enum.TryParse(Environment.GetEnvironmentVariable("PLAY_LANG"), true, out SystemLanguage lang) ? lang : SystemLanguage.English;
 			Lines.Clear();
 			Exceptions.Clear();
 			QuitRequested = false;

@@ -21,7 +21,8 @@ namespace UnityEngine
 		public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
 		public static float unscaledDeltaTime { get { return s_UnscaledDelta; } }
 		public static float unscaledTime { get { return (float)s_Unscaled; } }
-		public static float realtimeSinceStartup { get { return (float)s_Realtime; } }
+		public static float realtimeSinceStartup { get { return (float)s_Clock.Elapsed.TotalSeconds; } } // the real clock
+		static readonly System.Diagnostics.Stopwatch s_Clock = System.Diagnostics.Stopwatch.StartNew();
 		public static float timeSinceLevelLoad { get { return (float)(s_Time - s_LevelLoad); } }
 		public static float smoothDeltaTime { get { return s_Delta; } }
 		public static float maximumDeltaTime { get; set; } = 0.3333333f;

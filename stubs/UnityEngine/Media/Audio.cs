@@ -1,5 +1,6 @@
 // Stand-in for Unity's UnityEngine.AudioSource, AudioClip and AudioListener (host engine, not rebuilt). Nothing is heard;
-// each source remembers what it was told. isPlaying is true after Play until Stop/Pause, or until a clip of known length ends.
+// each source remembers what it was told and prints "[audio] Object: clip" when it starts a clip.
+// isPlaying is true after Play until Stop/Pause, or until a clip of known length ends.
 using System;
 using System.Collections.Generic;
 
@@ -59,7 +60,7 @@ namespace UnityEngine
         /// <summary>Clips played with PlayClipAtPoint, in order.</summary>
         public static readonly List<AudioClip> ClipsAtPoint = new List<AudioClip>();
 
-        static float Now => Time.realtimeSinceStartup;
+        static float Now => Time.unscaledTime;
         float Elapsed => ((m_Paused ? m_PausedAt : Now) - m_StartTime) * Math.Abs(pitch);
 
         public bool isPlaying
@@ -88,12 +89,14 @@ namespace UnityEngine
             if (m_Clip == null) { m_Playing = false; return; }
             m_Playing = true; m_StartTime = Now + delay;
             LastPlayed = m_Clip; PlayCount++;
+            Host.Print("[audio] " + gameObject.name + ": " + m_Clip.name);
         }
         public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1f);
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
             if (clip == null || !enabled || !gameObject.activeInHierarchy) return; // a disabled source plays nothing
             LastOneShot = clip; OneShots.Add(clip);
+            Host.Print("[audio] " + gameObject.name + ": " + clip.name);
         }
         public void Stop() { m_Playing = false; m_Paused = false; }
         public void Stop(bool stopOneShots) => Stop();

@@ -1,5 +1,6 @@
 // Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, GUIStyle, GUISkin, GUIContent, GUIUtility, Event) and Gizmos (host engine, not rebuilt).
-// Nothing is drawn. Controls return their input unchanged, except that GUI.PressNext(label) makes the next
+// Nothing is drawn; a label prints "[text] Object: text" when its owner's OnGUI did not show that text the pass before.
+// Controls return their input unchanged, except that GUI.PressNext(label) makes the next
 // Button/Toggle/SelectionGrid/Toolbar drawn with that label act as clicked, once.
 using System;
 using System.Collections.Generic;
@@ -129,8 +130,19 @@ namespace UnityEngine
             for (int i = 0; texts != null && i < texts.Length; i++) if (Take(texts[i])) return i;
             return selected;
         }
+        // The component whose OnGUI runs, and the label texts each owner showed in this and the last OnGUI pass.
+        internal static Component s_Owner;
+        static Dictionary<Component, HashSet<string>> s_Shown = new Dictionary<Component, HashSet<string>>(), s_WasShown = s_Shown;
+        internal static void NextPass() { s_WasShown = s_Shown; s_Shown = new Dictionary<Component, HashSet<string>>(); }
+        internal static void Show(string text)
+        {
+            if (s_Owner == null || string.IsNullOrEmpty(text)) return;
+            if (!s_Shown.TryGetValue(s_Owner, out var now)) s_Shown[s_Owner] = now = new HashSet<string>();
+            if (now.Add(text) && !(s_WasShown.TryGetValue(s_Owner, out var was) && was.Contains(text))) Host.Print("[text] " + s_Owner.gameObject.name + ": " + text);
+        }
         internal static void ResetHostState()
         {
+            s_Owner = null; s_Shown.Clear(); NextPass();
             lock (s_Presses) s_Presses.Clear();
             s_Skin = null; s_Groups.Clear(); matrix = Matrix4x4.identity; color = backgroundColor = contentColor = Color.white;
             enabled = true; changed = false; depth = 0; Event.current = new Event();
@@ -145,9 +157,9 @@ namespace UnityEngine
         public static bool changed { get; set; }
         public static int depth { get; set; }
 
-        public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, GUIContent content) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static void Label(Rect position, string text) => Show(text);
+        public static void Label(Rect position, GUIContent content) => Show(content?.text);
+        public static void Label(Rect position, string text, GUIStyle style) => Show(text);
         public static void Box(Rect position, string text) { }
         public static void Box(Rect position, string text, GUIStyle style) { }
         public static void DrawTexture(Rect position, Texture image) { }
@@ -192,8 +204,8 @@ namespace UnityEngine
         public static GUILayoutOption MaxWidth(float maxWidth) => s_Option;
         public static GUILayoutOption ExpandWidth(bool expand) => s_Option;
         public static GUILayoutOption ExpandHeight(bool expand) => s_Option;
-        public static void Label(string text, params GUILayoutOption[] options) { }
-        public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
+        public static void Label(string text, params GUILayoutOption[] options) => GUI.Show(text);
+        public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) => GUI.Show(text);
         public static void Box(string text, params GUILayoutOption[] options) { }
         public static bool Button(string text, params GUILayoutOption[] options) => GUI.Take(text);
         public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) => GUI.Take(text);
