@@ -25,8 +25,10 @@ namespace SIS
             {
                 products = new Dictionary<string, string[]>();
                 foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "IAPSettings.txt")))
-                    if (line.Length > 0 && line[0] != '#')
-                        products[line.Split(' ')[0]] = line.Split(' ');
+                {
+                    string[] words = line.Split(' ');
+                    if (line.Length > 0 && line[0] != '#') products[words[0]] = words;
+                }
             }
             string[] product;
             return products.TryGetValue(id ?? "", out product) ? product : null;
