@@ -336,6 +336,14 @@ public class OverworldTests
 		Assert.Equal(50, DBManager.GetFunds("Gold"));
 		Assert.Equal(2, DBManager.GetPlayerData("potion").AsInt);
 		Assert.Equal(1, DBManager.GetPlayerData("pixelball").AsInt);
+		DBManager.SetFunds("Gold", 30);
+		Assert.True(Host.Click("Buy_srepel"));
+		Assert.True(Host.Click("Buy_repel"));
+		Assert.Equal(0, DBManager.GetFunds("Gold"));
+		Assert.True(Host.Click("BagButton"));
+		Assert.Equal("x 1", TextOf("SRepelText"));
+		Assert.Equal("x 1", TextOf("RepelText"));
+		Assert.True(Host.Click("CloseInventory"));
 		MoveTo(40, 10);
 		Host.RunSeconds(2);
 		Assert.False(Active("MarketScreen"));

@@ -192,7 +192,7 @@ public static class OverworldScenes
 		Btn("UseMaxRepel", C.Invetory.transform, () => C.UseRepel(3));
 		Btn("CloseInventory", C.Invetory.transform, () => C.Invetory.SetActive(false));
 		C.Invetory.SetActive(false);
-		Btn("BagButton", reg.transform, () => C.Invetory.SetActive(true));
+		Btn("BagButton", reg.transform, () => { C.CheckInventory(); C.Invetory.SetActive(true); });
 		C.RepelStatus = Obj("RepelStatus", cv, Vector3.zero);
 		C.RepelStatus.AddComponent<Animator>();
 		C.RepelIMG = Img("RepelIMG", C.RepelStatus.transform);
