@@ -49,12 +49,16 @@ public class BattleController : Photon.MonoBehaviour
             anim.SetBool("Walk", false);
         }
 
+    }
+
+    private void Update()
+    {
         PlayerJumpCheck();
     }
 
     void PlayerJumpCheck()
     {
-        if(ControlFreak2.CF2Input.GetButtonDown("Jump"))
+        if(photonView.isMine && ControlFreak2.CF2Input.GetButtonDown("Jump"))
         {
             // AllBuffered runs TriggerHash on every client now and replays it to players who join
             // later, so each press adds one more buffered call.
