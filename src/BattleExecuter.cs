@@ -521,7 +521,7 @@ public class BattleExecuter : MonoBehaviour {
 				p.currentPokemonGO.SendMessage("Tackle");
 				break;
 			case "Sludge":
-				MyHitType = PokemonType.Physic;
+				MyHitType = PokemonType.Poison;
 				Base = 65;
 				M.SFX.PlayOneShot(aS.Hit1);
 				p.currentPokemonGO.SendMessage("Tackle");
@@ -1041,9 +1041,8 @@ public class BattleExecuter : MonoBehaviour {
 		// reached here without "this.".
 		float M = stab * 0.5f * 0.85f;
 
-		// Only defending types with a case below take damage. For a type without a case, or a hit
-		// type that appears in none of that case's lists, HealthDealer is never called and the
-		// attack does nothing.
+		// A hit type that appears in none of the defending type's lists (Normal against Ghost, for
+		// example) never reaches HealthDealer, so the attack does nothing.
 		switch (MyType)
 		{
 			case PokemonType.Fire:
@@ -1053,7 +1052,7 @@ public class BattleExecuter : MonoBehaviour {
 					// widened back to float for HealthDealer.
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic)
+				else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -1121,7 +1120,7 @@ public class BattleExecuter : MonoBehaviour {
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+				else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Electric)
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -1135,7 +1134,7 @@ public class BattleExecuter : MonoBehaviour {
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
+				else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice || T == PokemonType.Electric)
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -1212,6 +1211,76 @@ public class BattleExecuter : MonoBehaviour {
 				else if (T == PokemonType.Bug || T == PokemonType.Poison)
 				{
 					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				break;
+			case PokemonType.Ground:
+				if (T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Poison || T == PokemonType.Rock)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else if (T != PokemonType.Electric)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Physic:
+				if (T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Fighting || T == PokemonType.Physic)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Dark:
+				if (T == PokemonType.Fighting || T == PokemonType.Bug)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Ghost || T == PokemonType.Dark)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else if (T != PokemonType.Physic)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Ice:
+				if (T == PokemonType.Fire || T == PokemonType.Fighting || T == PokemonType.Rock || T == PokemonType.Metal)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Ice)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Dragon:
+				if (T == PokemonType.Ice || T == PokemonType.Dragon)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Electric)
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Me", "Subtract", Mathf.RoundToInt(OP * O));
 				}
 				break;
 		}
@@ -2157,8 +2226,8 @@ public class BattleExecuter : MonoBehaviour {
 		float O = stab * 1 * 0.85f;
 		float M = stab * 0.5f * 0.85f;
 
-		// As in DealDamage, an enemy type without a case here, or a hit type absent from its
-		// lists, leaves the enemy's health untouched. The enemy bar then is not updated either,
+		// As in DealDamage, a hit type absent from the enemy type's lists leaves the enemy's
+		// health untouched. The enemy bar then is not updated either,
 		// because CheckHealth(2) is only reached through HealthDealer.
 		switch (EnemyType)
 		{
@@ -2167,7 +2236,7 @@ public class BattleExecuter : MonoBehaviour {
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic)
+				else if (T == PokemonType.Normal || T == PokemonType.Fighting || T == PokemonType.Flying || T == PokemonType.Poison || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -2233,7 +2302,7 @@ public class BattleExecuter : MonoBehaviour {
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+				else if (T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Electric)
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -2247,7 +2316,7 @@ public class BattleExecuter : MonoBehaviour {
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
 				}
-				else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
+				else if (T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice || T == PokemonType.Electric)
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
 				}
@@ -2324,6 +2393,76 @@ public class BattleExecuter : MonoBehaviour {
 				else if (T == PokemonType.Bug || T == PokemonType.Poison)
 				{
 					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				break;
+			case PokemonType.Ground:
+				if (T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Poison || T == PokemonType.Rock)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else if (T != PokemonType.Electric)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Physic:
+				if (T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Fighting || T == PokemonType.Physic)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Dark:
+				if (T == PokemonType.Fighting || T == PokemonType.Bug)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Ghost || T == PokemonType.Dark)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else if (T != PokemonType.Physic)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Ice:
+				if (T == PokemonType.Fire || T == PokemonType.Fighting || T == PokemonType.Rock || T == PokemonType.Metal)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Ice)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
+				}
+				break;
+			case PokemonType.Dragon:
+				if (T == PokemonType.Ice || T == PokemonType.Dragon)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * V));
+				}
+				else if (T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Electric)
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * M));
+				}
+				else
+				{
+					HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(OP * O));
 				}
 				break;
 		}
