@@ -178,7 +178,7 @@ public class BattlePanel_Story : MonoBehaviour
         // This runs each time the panel is re-enabled, including after Run hides it, so the run
         // button and markers are reset for each battle. If both flags are set, the wild setup
         // wins.
-        if (pl.wildPokemonBattle == true)
+        if (pl != null && pl.wildPokemonBattle == true)
         {
             RunButton.interactable = true;
 
@@ -190,7 +190,7 @@ public class BattlePanel_Story : MonoBehaviour
             five.gameObject.SetActive(false);
             six.gameObject.SetActive(false);
         }
-        else if (pl.trainerBattle == true)
+        else if (pl != null && pl.trainerBattle == true)
         {
             RunButton.interactable = false;
 
