@@ -102,7 +102,10 @@ public class BattlePlayer : Photon.MonoBehaviour
         theProperties.Add(Properties.Potion, false);
         theProperties.Add(Properties.Battle, false);
         theProperties.Add(Properties.RequestSent, string.Empty);
-        PhotonNetwork.player.SetCustomProperties(theProperties);
+        if (photonView.isMine)
+        {
+            PhotonNetwork.player.SetCustomProperties(theProperties);
+        }
         MaxPokemonHealth();
     }
 
@@ -320,6 +323,9 @@ public class BattlePlayer : Photon.MonoBehaviour
 
     private void AcceptRequest()
     {
+        ui.AcceptButton.onClick.RemoveAllListeners();
+        ui.DenyButon.onClick.RemoveAllListeners();
+
         StartCoroutine(EngageBattle());
 
         ui.EnemySlider.SetActive(false);
