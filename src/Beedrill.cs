@@ -54,16 +54,16 @@ public class Beedrill : MonoBehaviour {
 
     void CheckEnemyMoves()
     {
-        // Levels 1 and 5, and 22 or above, match neither range. In those cases the enemy move
-        // fields keep their previous values when EnemyMoveChecker runs.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        // Levels up to 5 know only Tackle; every higher level knows all three moves, so each
+        // level sets the enemy move fields before EnemyMoveChecker runs.
+        if (EP.LevelReturn() <= 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = "";
             ml.EnemyMove3 = "";
             ml.EnemyMove4 = "";
         }
-        if (EP.LevelReturn() > 5 && EP.LevelReturn() < 22)
+        if (EP.LevelReturn() > 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = "Attack";
