@@ -55,16 +55,15 @@ public class Charmander : MonoBehaviour {
 
     void CheckEnemyMoves()
     {
-        // Levels 1 and 5, and 18 or above, match neither range and leave the enemy move fields
-        // unchanged.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        // Levels 5 and below know only Scratch; higher levels also know Ember and Metal Claw.
+        if (EP.LevelReturn() <= 5)
         {
             ml.EnemyMove1 = "Scratch";
             ml.EnemyMove2 = "";
             ml.EnemyMove3 = "";
             ml.EnemyMove4 = "";
         }
-        if (EP.LevelReturn() > 5 && EP.LevelReturn() < 18)
+        else
         {
             ml.EnemyMove1 = "Scratch";
             ml.EnemyMove2 = "Ember";
