@@ -178,6 +178,22 @@ public class ComputerHolder : MonoBehaviour {
                 StartCoroutine(CheckPanelScreen(6, p.Slot6));
                 break;
         }
+        RefreshButtons();
+    }
+
+    /// <summary>
+    /// Enables every creature button, then lets CheckOneScreen disable the uncaught ones and those
+    /// now in the party.
+    /// </summary>
+    private void RefreshButtons()
+    {
+        foreach (Button b in new Button[] { charmander, charmeleon, charizard, bulbasaur, ivysaur, venusaur, squirtle, wartortle, blastoise,
+            caterpie, metapad, butterfree, pidgey, pidgeotto, pidgeot, rattata, raticate, spearow, fearow, ekans, arbok, pikachu, nidoran, nidorina, nidoqueen, jiggly, zubat,
+            golbat, oddish, mankey, abra, geodude, graveler, onix, paras })
+        {
+            b.interactable = true;
+        }
+        CheckOneScreen();
     }
 
     /// <summary>
@@ -1260,6 +1276,9 @@ public class ComputerHolder : MonoBehaviour {
                     break;
                 case "Golbat":
                     golbat.interactable = false;
+                    break;
+                case "Oddish":
+                    oddish.interactable = false;
                     break;
                 case "Mankey":
                     mankey.interactable = false;
