@@ -53,16 +53,16 @@ public class Horsea : MonoBehaviour {
 
     void CheckEnemyMoves()
     {
-        if (ml.EnemyLevel > 1 && ml.EnemyLevel < 5)
+        if (ml.EnemyLevel < 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = "";
             ml.EnemyMove3 = "";
             ml.EnemyMove4 = "";
         }
-        // The else belongs only to this second range check, so a level from 2 to 4 also reaches
-        // the print.
-        if (ml.EnemyLevel > 5 && ml.EnemyLevel < 21)
+        // The else belongs only to this second range check, so a level below 5 also reaches the
+        // print.
+        if (ml.EnemyLevel >= 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = "Water Gun";
