@@ -16,6 +16,7 @@ public class MouseLook : UnityEngine.MonoBehaviour
 	{
 		// angles.x is pitch and angles.y is yaw, so the mouse axes are swapped into delta below.
 		angles = transform.eulerAngles;
+		angles.x = Mathf.DeltaAngle(0f, angles.x);
 	}
 
 	void Update()
