@@ -50,57 +50,32 @@ public class NetworkPlayer : Photon.MonoBehaviour {
         {
             cam.SetActive(true);
             rc.enabled = true;
-            // Listeners are added on every enable and never removed, so toggling this component
-            // off and on stacks duplicate handlers and one tap sends several RPCs.
-            ui.OneBttn.onClick.AddListener(delegate
-            {
-                Hash(1);
-            });
+            // Listeners are added on every enable and removed again in OnDisable.
+            ui.OneBttn.onClick.AddListener(TauntOne);
             // Taunt One has no case because its button is wired above for every creature;
             // Taunts.One falls through with nothing extra.
             switch (quantities)
             {
                 case Taunts.Two:
                     ui.TwoButtn.gameObject.SetActive(true);
-                    ui.TwoButtn.onClick.AddListener(delegate
-                    {
-                        Hash(2);
-                    });
+                    ui.TwoButtn.onClick.AddListener(TauntTwo);
                     break;
                 case Taunts.Three:
                     ui.TwoButtn.gameObject.SetActive(true);
-                    ui.TwoButtn.onClick.AddListener(delegate
-                    {
-                        Hash(2);
-                    });
+                    ui.TwoButtn.onClick.AddListener(TauntTwo);
                     ui.ThreeButtn.gameObject.SetActive(true);
-                    ui.ThreeButtn.onClick.AddListener(delegate
-                    {
-                        Hash(3);
-                    });
+                    ui.ThreeButtn.onClick.AddListener(TauntThree);
                     break;
                 case Taunts.Four:
                     ui.TwoButtn.gameObject.SetActive(true);
-                    ui.TwoButtn.onClick.AddListener(delegate
-                    {
-                        Hash(2);
-                    });
+                    ui.TwoButtn.onClick.AddListener(TauntTwo);
                     ui.ThreeButtn.gameObject.SetActive(true);
-                    ui.ThreeButtn.onClick.AddListener(delegate
-                    {
-                        Hash(3);
-                    });
+                    ui.ThreeButtn.onClick.AddListener(TauntThree);
                     ui.FourBttn.gameObject.SetActive(true);
-                    ui.FourBttn.onClick.AddListener(delegate
-                    {
-                        Hash(4);
-                    });
+                    ui.FourBttn.onClick.AddListener(TauntFour);
                     break;
             }
-            ui.FirstPersonBttn.onClick.AddListener(delegate
-            {
-                ChangeCam();
-            });
+            ui.FirstPersonBttn.onClick.AddListener(ChangeCam);
             // The owner starts on cam with cam2 hidden, so ChangeCam's first toggle switches to
             // cam2.
             if (cam2.activeInHierarchy)
@@ -124,6 +99,23 @@ public class NetworkPlayer : Photon.MonoBehaviour {
 
 
     }
+
+    private void OnDisable()
+    {
+        if (photonView.isMine && ui != null)
+        {
+            ui.OneBttn.onClick.RemoveListener(TauntOne);
+            ui.TwoButtn.onClick.RemoveListener(TauntTwo);
+            ui.ThreeButtn.onClick.RemoveListener(TauntThree);
+            ui.FourBttn.onClick.RemoveListener(TauntFour);
+            ui.FirstPersonBttn.onClick.RemoveListener(ChangeCam);
+        }
+    }
+
+    private void TauntOne() { Hash(1); }
+    private void TauntTwo() { Hash(2); }
+    private void TauntThree() { Hash(3); }
+    private void TauntFour() { Hash(4); }
 
     /// <summary>
     /// Toggles between cam and cam2; the shadow mode for the owner's body follows whichever camera
@@ -263,13 +255,19 @@ public class NetworkPlayer : Photon.MonoBehaviour {
                     aSource.PlayOneShot(ui.bubble);
                     break;
                 case "Zapdos":
-                    // Every client that gets this RPC calls PhotonNetwork.Instantiate, so each one
-                    // spawns its own networked copy of the effect.
-                    PhotonNetwork.Instantiate("Thunder", transform.Find("Zapdos").transform.Find("Thunderspot").position, transform.rotation, 0);
+                    // Only the owner calls PhotonNetwork.Instantiate, so a single networked copy
+                    // of the effect appears on every client.
+                    if (photonView.isMine)
+                    {
+                        PhotonNetwork.Instantiate("Thunder", transform.Find("Zapdos").transform.Find("Thunderspot").position, transform.rotation, 0);
+                    }
                     aSource.PlayOneShot(ui.thunder);
                     break;
                 case "Moltres":
-                    PhotonNetwork.Instantiate("FireBlast", transform.position, transform.rotation, 0);
+                    if (photonView.isMine)
+                    {
+                        PhotonNetwork.Instantiate("FireBlast", transform.position, transform.rotation, 0);
+                    }
                     aSource.PlayOneShot(ui.fire);
                     break;
             }
