@@ -1304,8 +1304,8 @@ public class NewAnim : MonoBehaviour {
 		_environ.GetComponent<Animator>().Play("GyarInit",-1,0.0f);
 		FadeIn();
 		Controls(1);
-		FaceGyar();
-		FaceGyar2();
+		StartCoroutine(FaceGyar());
+		StartCoroutine(FaceGyar2());
 
 		yield return new WaitForSeconds(2.0f);
 		lookGyar = false;
