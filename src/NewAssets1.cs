@@ -66,6 +66,8 @@ public class NewAssets1 : MonoBehaviour
     public void PlayTheme_(AudioClip c)
     {
         themeA_.Stop();
+        themeA_.volume = vol;
+        themeA_.loop = true;
         themeA_.clip = c;
         themeA_.Play();
     }
@@ -87,7 +89,7 @@ public class NewAssets1 : MonoBehaviour
     {
         themeA_.Stop();
         themeA_.volume = 1;
-        // Looping is switched off here and nothing shown turns it back on before the next theme.
+        // Looping is switched off here; PlayTheme_ turns it back on for the next theme.
         themeA_.loop = false;
         themeA_.clip = deatht;
         themeA_.Play();
