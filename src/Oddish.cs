@@ -49,14 +49,14 @@ public class Oddish : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Level bounds are exclusive, so levels 1, 5 and 22 and above match neither range and leave
-	/// earlier enemy moves in place.
+	/// Levels below 5 get Tackle only; level 5 and above also get Acid, so every level sets
+	/// all four enemy moves.
 	/// </summary>
 	void CheckEnemyMoves()
 	{
 		
 		
-		if(EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+		if(EP.LevelReturn() < 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = string.Empty;
@@ -64,7 +64,7 @@ public class Oddish : MonoBehaviour {
 			ml.EnemyMove4 = string.Empty;
 		}
 		
-		if(EP.LevelReturn() > 5 && EP.LevelReturn() < 22)
+		if(EP.LevelReturn() >= 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = "Acid";
