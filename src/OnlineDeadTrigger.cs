@@ -10,7 +10,8 @@ public class OnlineDeadTrigger : Photon.MonoBehaviour {
     {
         // Removes the networked player on contact and leaves the room, which then loads the menu
         // through RoomManager.OnLeftRoom.
-        if (cp.tag == "Player")
+        PhotonView pv = cp.GetComponent<PhotonView>();
+        if (cp.tag == "Player" && pv != null && pv.isMine)
         {
             PhotonNetwork.Destroy(cp.gameObject);
             FindObjectOfType<RoomManager>().Leave();
