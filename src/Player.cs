@@ -97,7 +97,7 @@ public class Player : MonoBehaviour {
     {
         // Restores the tag removed in Battle.
         this.tag = "Player";
-        FP.enabled = false;
+        FP.enabled = true;
         this.BattlePanel.SetActive(false);
         cam.SetActive(true);
         battle_cam.SetActive(false);
