@@ -1033,8 +1033,8 @@ public class Player_Story : MonoBehaviour
                     ph.e_cubone.SetActive(true);
                     this.E.currentEnemyAnimation = null;
                     this.ML.ChangeCurrentE_Pokemon("Cubone", ph.e_cubone);
-                    this.E.EnemyType = Executer.PokemonType.Rock;
-                    this.E.EnemyType2 = Executer.PokemonType.Ground;
+                    this.E.EnemyType = Executer.PokemonType.Ground;
+                    this.E.EnemyType2 = Executer.PokemonType.None;
                     break;
                 }
             case "Geodude":
