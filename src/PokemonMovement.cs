@@ -24,6 +24,7 @@ public class PokemonMovement : MonoBehaviour {
     [HideInInspector] public bool follow;
     [HideInInspector] public float timer = 100;
     [HideInInspector] public float stalltimer = 2;
+    int rotationId;
     public string thisName;
 
     public T Legend;
@@ -203,7 +204,8 @@ public class PokemonMovement : MonoBehaviour {
 
     IEnumerator ChangeRotation (float goalRotation)
     {
-        while (transform.rotation.y != goalRotation)
+        int id = ++rotationId;
+        while (id == rotationId && transform.rotation != Quaternion.AngleAxis(goalRotation, Vector3.up))
         {
             var newRotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
             // Each frame moves 0.7 * deltaTime of the remaining way, so the turn slows as it nears
@@ -242,7 +244,7 @@ public class PokemonMovement : MonoBehaviour {
             }
 
             // A Ground-tagged hit within 1 unit ahead counts as a one-block step. The creature is
-            // lifted 1 up and 1 along world z. Any other hit that close stops movement for this
+            // lifted 1 up and 1 along its forward direction. Any other hit that close stops movement for this
             // step.
             if (Physics.Raycast(transform.position, fwd, out hit, 3))
             {
@@ -250,7 +252,7 @@ public class PokemonMovement : MonoBehaviour {
                 {
                     if (hit.transform.tag == "Ground")
                     {
-                        Vector3 newPos = new Vector3(transform.position.x, transform.position.y + 1, transform.position.z + 1);
+                        Vector3 newPos = transform.position + Vector3.up + transform.forward;
                         transform.position = newPos;
                     }
                     else
