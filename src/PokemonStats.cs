@@ -3016,7 +3016,7 @@ public class PokemonStats : MonoBehaviour {
                 break;
             case "Tentacruel":  healthMax = ((2 * 80) * level / 100) + level + 10;
                 break;
-            case "Geodude":     healthMax = ((2 * 55) * level / 100) + level + 10;
+            case "Geodude":     healthMax = ((2 * 40) * level / 100) + level + 10;
                 break;
             case "Graveler":    healthMax = ((2 * 55) * level / 100) + level + 10;
                 break;
@@ -3175,9 +3175,9 @@ public class PokemonStats : MonoBehaviour {
                 break;
             case "Deoxys":      healthMax = ((2 * 55) * level / 100) + level + 10;
                 break;
-            case "HoOh":        healthMax = ((2 * 40) * level / 100) + level + 10;
+            case "HoOh":        healthMax = ((2 * 106) * level / 100) + level + 10;
                 break;
-            case "Lugia":       healthMax = ((2 * 65) * level / 100) + level + 10;
+            case "Lugia":       healthMax = ((2 * 106) * level / 100) + level + 10;
                 break;	   
 		}
 
