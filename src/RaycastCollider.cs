@@ -14,9 +14,10 @@ public class RaycastCollider : MonoBehaviour
             Vector3i block, adjacent;
 
             Ray down = new Ray(c.transform.position, Vector3.down);
-            // The other object must carry a CharacterMotor; its enabled flag is passed to the map
+            // If the other object carries a CharacterMotor, its enabled flag is passed to the map
             // raycast.
-            bool f = c.transform.gameObject.GetComponent<CharacterMotor>().enabled;
+            CharacterMotor motor = c.transform.gameObject.GetComponent<CharacterMotor>();
+            bool f = motor != null && motor.enabled;
             DataBlock b = MapRayIntersection.Raycast(Map.instance, down, 100f, out block, out adjacent, f);
 
             if (!b.IsSolid() && !b.IsFluid()) adjacent = block;
