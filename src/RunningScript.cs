@@ -30,12 +30,12 @@ public class RunningScript : MonoBehaviour {
         switch (Turn)
         {
             case T.Left:
-                float leftAngle = t.transform.rotation.y - 90f;
+                float leftAngle = -90f;
                 t.Rotate(0, leftAngle, 0);
                 break;
 
             case T.Right:
-                float rightAngle = t.transform.rotation.y + 90f;
+                float rightAngle = 90f;
                 t.Rotate(0, rightAngle, 0);
                 break;
         }
