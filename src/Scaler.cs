@@ -29,6 +29,8 @@ public class Scaler : MonoBehaviour {
     /// </summary>
     void Get()
     {
+        if (ml == null)
+            ml = FindObjectOfType<MoveList_Story>();
         cT = ml.CurrentEnemyPokemonGO.transform;
     }
 
@@ -37,12 +39,12 @@ public class Scaler : MonoBehaviour {
     {
         if (dec)
         {
-            cT.localScale = Vector3.Lerp(baseScale, zero, 0.5f * Time.deltaTime);
+            cT.localScale = Vector3.Lerp(cT.localScale, zero, 0.5f * Time.deltaTime);
         }
 
         if (inc)
         {
-            cT.localScale = Vector3.Lerp(zero, baseScale, 0.5f * Time.deltaTime);
+            cT.localScale = Vector3.Lerp(cT.localScale, baseScale, 0.5f * Time.deltaTime);
         }
     }
 }
