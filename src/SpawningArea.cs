@@ -70,8 +70,8 @@ public class SpawningArea : Photon.MonoBehaviour {
                             // (0.6, 200, -0.4) becomes local (0.3, 100, -0.2) before this
                             // transform applies.
                             SpawnVector = transform.TransformPoint(SpawnVector * 0.5f);
-                        pokemon.GetComponent<PokemonMovement>().thisName = name;
-                            PhotonNetwork.Instantiate(name, SpawnVector, transform.rotation, 0);
+                            GameObject spawned = PhotonNetwork.Instantiate(name, SpawnVector, transform.rotation, 0);
+                        spawned.GetComponent<PokemonMovement>().thisName = name;
 
                             P.currentPokemonAmt++;
                     }
@@ -110,8 +110,8 @@ public class SpawningArea : Photon.MonoBehaviour {
 
                 SpawnVector = new Vector3(rx, 200f, rz);
                 SpawnVector = transform.TransformPoint(SpawnVector * 0.5f);
-                p.GetComponent<PokemonMovement>().thisName = name;
-                Instantiate(p, SpawnVector, transform.rotation);
+                GameObject spawned = Instantiate(p, SpawnVector, transform.rotation);
+                spawned.GetComponent<PokemonMovement>().thisName = name;
 
                 P.currentPokemonAmt++;
                 
