@@ -68,11 +68,11 @@ public class Starmie : MonoBehaviour
 
     /// <summary>
     /// Fills the enemy move slots from its level, then lets MoveList_Story apply them. Only levels
-    /// 2–4 and 6–21 change the slots here.
+    /// 2–21 change the slots here.
     /// </summary>
     void CheckEnemyMoves()
     {
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        if (EP.LevelReturn() > 1 && EP.LevelReturn() <= 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = string.Empty;
