@@ -53,9 +53,9 @@ public class Staryu : MonoBehaviour {
     void CheckEnemyMoves()
     {
 
-        // Bounds are strict, so levels 1, 5 and 21 and above match neither range and keep whatever
+        // Outer bounds are strict, so levels 1 and 21 and above match neither range and keep whatever
         // enemy attacks were set before.
-        if (EP.LevelReturn() > 1 && EP.LevelReturn() < 5)
+        if (EP.LevelReturn() > 1 && EP.LevelReturn() <= 5)
         {
             ml.EnemyMove1 = "Tackle";
             ml.EnemyMove2 = string.Empty;
