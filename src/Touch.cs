@@ -28,7 +28,10 @@ public class Touch : MonoBehaviour {
         }
         // Only objects not named "Player" snap to the ground point and lose their Cube child.
         if (transform.name != "Player") {
-            Destroy (transform.Find ("Cube").gameObject);
+            Transform cube = transform.Find ("Cube");
+            if (cube != null) {
+                Destroy (cube.gameObject);
+            }
             transform.position = groundPoint;
         }
     }
