@@ -227,6 +227,9 @@ public class Trainer : MonoBehaviour
 					EnemySlot1 = "Bulbasaur";
 					ml.CurrentEnemyPokemon = "Bulbasaur";
 					break;
+				default:
+					ml.CurrentEnemyPokemon = EnemySlot1;
+					break;
 			}
 		}
 		else if( transform.name == "Gary3")
