@@ -6,6 +6,9 @@ using System.Collections;
 /// </summary>
 public class TurnAround : MonoBehaviour {
 
+	// Identifies the most recently started turn; older turns end when it changes.
+	int turnId;
+
 	void OnEnable () {
 		StartCoroutine(CallFunction());
 	}
@@ -50,7 +53,8 @@ public class TurnAround : MonoBehaviour {
     {
 		// Slerp by 0.7*deltaTime covers a fixed share of the remaining angle each frame, so the
 		// turn slows and stops within 0.1 degrees.
-		while(Quaternion.Angle(transform.rotation, Quaternion.AngleAxis(goalRotation, Vector3.up)) > 0.1f)
+		int id = ++turnId;
+		while(id == turnId && Quaternion.Angle(transform.rotation, Quaternion.AngleAxis(goalRotation, Vector3.up)) > 0.1f)
         {
             Quaternion newRotation = Quaternion.AngleAxis(goalRotation, Vector3.up);
             transform.rotation = Quaternion.Slerp(transform.rotation, newRotation, 0.7f * Time.deltaTime);
