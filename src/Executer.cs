@@ -850,9 +850,8 @@ public class Executer : MonoBehaviour {
 		#endregion
 		
 		// Only the player's first type is read on this path, because ExecuteMove routes here only
-		// when MyType2 is None. Types with no case here (None, Ground, Dark, Dragon, Ice, Physic)
-		// take no damage at all. The same is true for a hit type that none of the if/else lists in
-		// a case name.
+		// when MyType2 is None. A hit type that none of the if/else lists in a case name does no
+		// damage.
 		switch(MyType)
 		{
 		#region "Fire"
@@ -860,7 +859,7 @@ public class Executer : MonoBehaviour {
 			if(T == PokemonType.Water || T == PokemonType.Ground || T == PokemonType.Rock)																		// 200%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Fighting ||	T == PokemonType.Flying || T == PokemonType.Poison || 	// 100%
-				T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic)
+				T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Fire || T == PokemonType.Grass || T == PokemonType.Bug || T == PokemonType.Metal || T == PokemonType.Ice)	// 50%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
@@ -920,7 +919,7 @@ public class Executer : MonoBehaviour {
 			if(T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.Fire)												// 200%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || 			// 100%
-				T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+				T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Electric)
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Fighting)										// 50%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
@@ -932,7 +931,7 @@ public class Executer : MonoBehaviour {
 				|| T == PokemonType.Grass)																											// 200%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || 		// 100%
-				T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
+				T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice || T == PokemonType.Electric)
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Flying || T == PokemonType.Poison || 
 				T == PokemonType.Fire || T == PokemonType.Rock)																							// 50%
@@ -997,6 +996,56 @@ public class Executer : MonoBehaviour {
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Bug || T == PokemonType.Poison)																					// 50%
 			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+		break;
+		#endregion
+		#region "Ground"
+		case PokemonType.Ground:
+			if(T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)						// 200%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Poison || T == PokemonType.Rock)											// 50%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else if(T != PokemonType.Electric)																	// 100%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Physic"
+		case PokemonType.Physic:
+			if(T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)						// 200%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Fighting || T == PokemonType.Physic)										// 50%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Dark"
+		case PokemonType.Dark:
+			if(T == PokemonType.Fighting || T == PokemonType.Bug)												// 200%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Ghost || T == PokemonType.Dark)											// 50%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else if(T != PokemonType.Physic)																	// 100%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Ice"
+		case PokemonType.Ice:
+			if(T == PokemonType.Fire || T == PokemonType.Fighting || T == PokemonType.Rock || T == PokemonType.Metal)	// 200%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Ice)																		// 50%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Dragon"
+		case PokemonType.Dragon:
+			if(T == PokemonType.Ice || T == PokemonType.Dragon)												// 200%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Electric)	// 50%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Me", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 		break;
 		#endregion
 		}
@@ -1664,7 +1713,7 @@ public class Executer : MonoBehaviour {
 	/// <summary>
 	/// Mirror of DealDamage for the player hitting the enemy. The player's level and Attack are
 	/// used against the enemy's Defense, with Base from ExecuteMove. The switch reads EnemyType,
-	/// which ChangeEnemyType sets. Enemy types with no case here take no damage.
+	/// which ChangeEnemyType sets.
 	/// </summary>
 	void EnemyDealDamage(PokemonType T)
 	{			
@@ -1692,7 +1741,7 @@ public class Executer : MonoBehaviour {
 			if(T == PokemonType.Water || T == PokemonType.Ground || T == PokemonType.Rock)																		// 200%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Fighting ||	T == PokemonType.Flying || T == PokemonType.Poison || 	// 100%
-				T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic)
+				T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || T == PokemonType.Electric)
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Fire || T == PokemonType.Grass || T == PokemonType.Bug || T == PokemonType.Metal || T == PokemonType.Ice)	// 50%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
@@ -1750,7 +1799,7 @@ public class Executer : MonoBehaviour {
 			if(T == PokemonType.Flying || T == PokemonType.Rock || T == PokemonType.Fire)												// 200%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || 			// 100%
-				T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug)
+				T == PokemonType.Physic || T == PokemonType.Metal || T == PokemonType.Poison || T == PokemonType.Water || T == PokemonType.Bug || T == PokemonType.Electric)
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Grass || T == PokemonType.Ground || T == PokemonType.Fighting)										// 50%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
@@ -1762,7 +1811,7 @@ public class Executer : MonoBehaviour {
 				|| T == PokemonType.Grass)																											// 200%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
 			else if(T == PokemonType.Ghost || T == PokemonType.Dragon || T == PokemonType.Dark || T == PokemonType.Physic || 		// 100%
-				T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice)
+				T == PokemonType.Poison || T == PokemonType.Bug || T == PokemonType.Ice || T == PokemonType.Electric)
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Normal || T == PokemonType.Flying || T == PokemonType.Poison || 
 				T == PokemonType.Fire || T == PokemonType.Rock)																							// 50%
@@ -1827,6 +1876,56 @@ public class Executer : MonoBehaviour {
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 			else if(T == PokemonType.Bug || T == PokemonType.Poison)																					// 50%
 			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+		break;
+		#endregion
+		#region "Ground"
+		case PokemonType.Ground:
+			if(T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Ice)						// 200%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Poison || T == PokemonType.Rock)											// 50%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else if(T != PokemonType.Electric)																	// 100%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Physic"
+		case PokemonType.Physic:
+			if(T == PokemonType.Bug || T == PokemonType.Ghost || T == PokemonType.Dark)						// 200%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Fighting || T == PokemonType.Physic)										// 50%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Dark"
+		case PokemonType.Dark:
+			if(T == PokemonType.Fighting || T == PokemonType.Bug)												// 200%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Ghost || T == PokemonType.Dark)											// 50%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else if(T != PokemonType.Physic)																	// 100%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Ice"
+		case PokemonType.Ice:
+			if(T == PokemonType.Fire || T == PokemonType.Fighting || T == PokemonType.Rock || T == PokemonType.Metal)	// 200%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Ice)																		// 50%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
+		break;
+		#endregion
+		#region "Dragon"
+		case PokemonType.Dragon:
+			if(T == PokemonType.Ice || T == PokemonType.Dragon)												// 200%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg2)); }
+			else if(T == PokemonType.Fire || T == PokemonType.Water || T == PokemonType.Grass || T == PokemonType.Electric)	// 50%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg4)); }
+			else																								// 100%
+			{ HealthDealer("Enemy", "Subtract", Mathf.RoundToInt(pre_dmg * dmg3)); }
 		break;
 		#endregion
 		}
