@@ -192,11 +192,11 @@ public class PokemonMovement : MonoBehaviour {
         }
         else if (changeRotation == 4)
         {
-            StartCoroutine(ChangeRotation(transform.rotation.y + 45));
+            StartCoroutine(ChangeRotation(transform.eulerAngles.y + 45));
         }
         else if (changeRotation == 5)
         {
-            StartCoroutine(ChangeRotation(transform.rotation.y - 45));
+            StartCoroutine(ChangeRotation(transform.eulerAngles.y - 45));
         }
 
         StartCoroutine(RandomMovement(time));
