@@ -99,6 +99,19 @@ public class StoryBattleTests
 	}
 
 	[Fact]
+	public void WildCubone_IsGroundType_AndTakesPlainDamage()
+	{
+		Host.Reset();
+		FreshSave();
+		Member(1, "Charmander", 5);
+		Player_Story p = Wild("Cubone", 3);
+		float before = ML.Stat_.CurrentVal_E;
+		Click("Fight1");
+		// Scratch (Normal) on the Ground-type Cubone: plain damage, not the half a Rock type takes.
+		AssertHit(before - ML.Stat_.CurrentVal_E, Pre(5, p.currentPokemonClass.Attack, ML.CurrentEnemyPokemonClass.Defense, 40), 1f);
+	}
+
+	[Fact]
 	public void Ball_CapturesTheCreatureIntoTheParty()
 	{
 		Host.Reset();
@@ -287,6 +300,9 @@ public class StoryBattleTests
 		// Sludge is a Poison move: half on a Poison creature.
 		AssertHit(Hit("Sludge", Executer.PokemonType.Poison, Executer.PokemonType.None), Pre(5, p.currentPokemonClass.Attack, ML.CurrentEnemyPokemonClass.Defense, 65), 0.5f);
 		Assert.Equal(0f, Hit("Bite", Executer.PokemonType.Normal, Executer.PokemonType.None));
+		// Electric on Fire is plain; Water on a single-type Ground creature is double.
+		AssertHit(Hit("Thunderbolt", Executer.PokemonType.Fire, Executer.PokemonType.None), Pre(5, p.currentPokemonClass.Attack, ML.CurrentEnemyPokemonClass.Defense, 90), 1f);
+		AssertHit(Hit("Bubble", Executer.PokemonType.Ground, Executer.PokemonType.None), pre, 2f);
 		// Two types: Bubble on Rock/Ground is four times.
 		AssertHit(Hit("Bubble", Executer.PokemonType.Rock, Executer.PokemonType.Ground), pre, 4f);
 	}
