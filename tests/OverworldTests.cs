@@ -66,6 +66,9 @@ public class OverworldTests
 		Assert.Equal("Rattata", ZPlayerPrefs.GetString("Slot2"));
 		Assert.Equal("Rattata", p.Slot2);
 		Assert.Equal(PokemonStats.MaxHealth("Pidgey", 4), ZPlayerPrefs.GetFloat("PidgeyHealth"));
+		// The party member can't be picked again; the one swapped out can.
+		Assert.False(Host.Find("PC_Rattata").GetComponent<UnityEngine.UI.Button>().interactable);
+		Assert.True(Host.Find("PC_Pidgey").GetComponent<UnityEngine.UI.Button>().interactable);
 		MoveTo(30, 10);
 		Host.RunSeconds(1);
 		Assert.False(Active("ComputerScreen"));
