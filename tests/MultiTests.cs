@@ -8,7 +8,7 @@ using static TestSupport;
 using Hashtable = ExitGames.Client.Photon.Hashtable;
 
 /// <summary>
-/// Issue 3 (arena movement, the "Real" avatar) and issue 7 (online trainer battles in "Multicraft"),
+/// The arena (movement, the "Real" avatar) and the online trainer battles in "Multicraft",
 /// through the scenes of play/Scenes/Multi.cs on a relay started by the test. In the battles this
 /// game is player A; player B is a PhotonTestPeer that says what B's game would (its RPCs and
 /// properties), standing in front of A so A's ray finds it.
@@ -35,7 +35,7 @@ public class MultiTests : IDisposable
 		relay.Stop();
 	}
 
-	// ================================================================ issue 3: arena, "Real" world
+	// ================================================================ arena, "Real" world
 
 	GameObject SpawnArenaCreature(string creature)
 	{
@@ -267,7 +267,7 @@ public class MultiTests : IDisposable
 		Assert.True(avatar.position.x - p1.x > 5f);
 	}
 
-	// ================================================================ issue 7: Multicraft battles
+	// ================================================================ Multicraft battles
 
 	static void Party(params object[] nameLevel)
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestSupport;
 
-/// <summary>Issue 5: the story overworld "Outside".."Outside5" built by play/Scenes/Overworld.cs.</summary>
+/// <summary>The story overworld "Outside".."Outside5" built by play/Scenes/Overworld.cs.</summary>
 public class OverworldTests
 {
 	static void Walk(float seconds)

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 using static TestSupport;
 
-/// <summary>Issue 6: story battles (wild and trainer) fought in "Outside" (play/Scenes/StoryBattle.cs).</summary>
+/// <summary>Story battles (wild and trainer) fought in "Outside" (play/Scenes/StoryBattle.cs).</summary>
 public class StoryBattleTests
 {
 	static void Bag(string item, int count) { DBManager.SetPlayerData(item, new JSONData(count)); }

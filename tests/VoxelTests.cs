@@ -50,7 +50,7 @@ public class VoxelTests
 				Put(x, y, z, name);
 	}
 
-	// ---- issue 8: map store, generation, light, trees, save and load ----
+	// ---- map store, generation, light, trees, save and load ----
 
 	[Fact]
 	public void FlatWorld_GameScene_HasCavesTreesLightAndPlants()
@@ -284,7 +284,7 @@ public class VoxelTests
 		Assert.False(ChunkBlockIndex.SubX(WorldPosition.ToChunkAndBlockIndex(0, 7, 9)).Check());
 	}
 
-	// ---- issue 9: collision, raycast, creatures, lobby, HUD ----
+	// ---- collision, raycast, creatures, lobby, HUD ----
 
 	static CharacterCollider Capsule(string name, Vector3 position, string tag = "Player")
 	{
