@@ -828,7 +828,7 @@ public class ComputerHolder : MonoBehaviour {
             bulbasaur.image.sprite = ui.bulbasaur;
             // Runs after the sprite is set. A creature already in the party still shows its
             // picture, but its button becomes unusable.
-            D("Bulbasaur");
+            DisableIfInParty("Bulbasaur");
         }
         else
         {
@@ -838,7 +838,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("IvysaurLevel") > 0)
         {
             ivysaur.image.sprite = ui.ivysaur;
-            D("Ivysaur");
+            DisableIfInParty("Ivysaur");
         }
         else
         {
@@ -848,7 +848,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("VenusaurLevel") > 0)
         {
             venusaur.image.sprite = ui.venusaur;
-            D("Venusaur");
+            DisableIfInParty("Venusaur");
         }
         else
         {
@@ -858,7 +858,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("CharmanderLevel") > 0)
         {
             charmander.image.sprite = ui.charmander;
-            D("Charmander");
+            DisableIfInParty("Charmander");
         }
         else
         {
@@ -868,7 +868,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("CharmeleonLevel") > 0)
         {
             charmeleon.image.sprite = ui.charmeleon;
-            D("Charmeleon");
+            DisableIfInParty("Charmeleon");
         }
         else
         {
@@ -878,7 +878,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("CharizardLevel") > 0)
         {
             charizard.image.sprite = ui.charizard;
-            D("Charizard");
+            DisableIfInParty("Charizard");
         }
         else
         {
@@ -888,7 +888,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("SquirtleLevel") > 0)
         {
             squirtle.image.sprite = ui.squirtle;
-            D("Squirtle");
+            DisableIfInParty("Squirtle");
         }
         else
         {
@@ -898,7 +898,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("WartortleLevel") > 0)
         {
             wartortle.image.sprite = ui.wartortle;
-            D("Wartortle");
+            DisableIfInParty("Wartortle");
         }
         else
         {
@@ -908,7 +908,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("BlastoiseLevel") > 0)
         {
             blastoise.image.sprite = ui.blastoise;
-            D("Blastoise");
+            DisableIfInParty("Blastoise");
         }
         else
         {
@@ -918,7 +918,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("CaterpieLevel") > 0)
         {
             caterpie.image.sprite = ui.caterpie;
-            D("Caterpie");
+            DisableIfInParty("Caterpie");
         }
         else
         {
@@ -928,7 +928,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("MetapodLevel") > 0)
         {
             metapad.image.sprite = ui.metapad;
-            D("Metapod");
+            DisableIfInParty("Metapod");
         }
         else
         {
@@ -938,7 +938,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("ButterfreeLevel") > 0)
         {
             butterfree.image.sprite = ui.butterfree;
-            D("Butterfree");
+            DisableIfInParty("Butterfree");
         }
         else
         {
@@ -948,7 +948,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("PidgeyLevel") > 0)
         {
             pidgey.image.sprite = ui.pidgey;
-            D("Pidgey");
+            DisableIfInParty("Pidgey");
         }
         else
         {
@@ -958,7 +958,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("PidgeottoLevel") > 0)
         {
             pidgeotto.image.sprite = ui.pidgeotto;
-            D("Pidgeotto");
+            DisableIfInParty("Pidgeotto");
         }
         else
         {
@@ -968,7 +968,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("PidgeotLevel") > 0)
         {
             pidgeot.image.sprite = ui.pidgeot;
-            D("Pidgeot");
+            DisableIfInParty("Pidgeot");
         }
         else
         {
@@ -978,7 +978,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("RattataLevel") > 0)
         {
             rattata.image.sprite = ui.rattata;
-            D("Rattata");
+            DisableIfInParty("Rattata");
         }
         else
         {
@@ -988,7 +988,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("RaticateLevel") > 0)
         {
             raticate.image.sprite = ui.raticate;
-            D("Raticate");
+            DisableIfInParty("Raticate");
         }
         else
         {
@@ -998,7 +998,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("EkansLevel") > 0)
         {
             ekans.image.sprite = ui.ekans;
-            D("Ekans");
+            DisableIfInParty("Ekans");
         }
         else
         {
@@ -1008,7 +1008,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("ArbokLevel") > 0)
         {
             arbok.image.sprite = ui.arbok;
-            D("Arbok");
+            DisableIfInParty("Arbok");
         }
         else
         {
@@ -1018,7 +1018,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("PikachuLevel") > 0)
         {
             pikachu.image.sprite = ui.pikachu;
-            D("Pikachu");
+            DisableIfInParty("Pikachu");
         }
         else
         {
@@ -1028,7 +1028,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("NidoranLevel") > 0)
         {
             nidoran.image.sprite = ui.nidoran;
-            D("Nidoran");
+            DisableIfInParty("Nidoran");
         }
         else
         {
@@ -1038,7 +1038,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("NidoqueenLevel") > 0)
         {
             nidoqueen.image.sprite = ui.nidoqueen;
-            D("Nidoqueen");
+            DisableIfInParty("Nidoqueen");
         }
         else
         {
@@ -1048,7 +1048,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("NidorinaLevel") > 0)
         {
             nidorina.image.sprite = ui.nidorina;
-            D("Nidorina");
+            DisableIfInParty("Nidorina");
         }
         else
         {
@@ -1058,7 +1058,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("JigglypuffLevel") > 0)
         {
             jiggly.image.sprite = ui.jiggly;
-            D("Jigglypuff");
+            DisableIfInParty("Jigglypuff");
         }
         else
         {
@@ -1068,7 +1068,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("ZubatLevel") > 0)
         {
             zubat.image.sprite = ui.zubat;
-            D("Zubat");
+            DisableIfInParty("Zubat");
         }
         else
         {
@@ -1078,7 +1078,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("GolbatLevel") > 0)
         {
             golbat.image.sprite = ui.golbat;
-            D("Golbat");
+            DisableIfInParty("Golbat");
         }
         else
         {
@@ -1088,7 +1088,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("OddishLevel") > 0)
         {
             oddish.image.sprite = ui.oddish;
-            D("Oddish");
+            DisableIfInParty("Oddish");
         }
         else
         {
@@ -1098,7 +1098,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("ParasLevel") > 0)
         {
             paras.image.sprite = ui.paras;
-            D("Paras");
+            DisableIfInParty("Paras");
         }
         else
         {
@@ -1108,7 +1108,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("MankeyLevel") > 0)
         {
             mankey.image.sprite = ui.mankey;
-            D("Mankey");
+            DisableIfInParty("Mankey");
         }
         else
         {
@@ -1118,7 +1118,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("AbraLevel") > 0)
         {
             abra.image.sprite = ui.abra;
-            D("Abra");
+            DisableIfInParty("Abra");
         }
         else
         {
@@ -1128,7 +1128,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("GeodudeLevel") > 0)
         {
             geodude.image.sprite = ui.geodude;
-            D("Geodude");
+            DisableIfInParty("Geodude");
         }
         else
         {
@@ -1138,7 +1138,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("GravelerLevel") > 0)
         {
             graveler.image.sprite = ui.graveler;
-            D("Graveler");
+            DisableIfInParty("Graveler");
         }
         else
         {
@@ -1148,7 +1148,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("OnixLevel") > 0)
         {
             onix.image.sprite = ui.onix;
-            D("Onix");
+            DisableIfInParty("Onix");
         }
         else
         {
@@ -1158,7 +1158,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("SpearowLevel") > 0)
         {
             spearow.image.sprite = ui.spearow;
-            D("Spearow");
+            DisableIfInParty("Spearow");
         }
         else
         {
@@ -1168,7 +1168,7 @@ public class ComputerHolder : MonoBehaviour {
         if (ZPlayerPrefs.GetInt("FearowLevel") > 0)
         {
             fearow.image.sprite = ui.fearow;
-            D("Fearow");
+            DisableIfInParty("Fearow");
         }
         else
         {
@@ -1182,7 +1182,7 @@ public class ComputerHolder : MonoBehaviour {
     /// creature cannot be placed in the party twice. All six slots are checked, including slot 1,
     /// which ChangePokemon never changes.
     /// </summary>
-    void D(string pkm)
+    void DisableIfInParty(string pkm)
     {
         // The comparison is by exact name. A creature that is not in any slot leaves its button as
         // it is.

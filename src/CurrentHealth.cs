@@ -57,20 +57,21 @@ public class CurrentHealth : MonoBehaviour {
   } // END ONENABLE
 
   /// <summary>
-  /// Sets dead after the delay. Update then drifts the object toward DeadSpot until WW resets it.
+  /// Sets dead after the delay. Update then drifts the object toward DeadSpot until ReturnToStart
+  /// resets it.
   /// </summary>
   public IEnumerator W(float seconds) {
     yield return new WaitForSeconds(seconds);
 
     dead = true;
-    StartCoroutine(WW());
+    StartCoroutine(ReturnToStart());
   }
 
   /// <summary>
   /// About 1.9 s of drifting, then the object is returned to origSpot and disabled, ready to be
   /// enabled again.
   /// </summary>
-  IEnumerator WW() {
+  IEnumerator ReturnToStart() {
     yield return new WaitForSeconds(1.9f);
 
     dead = false;

@@ -29,7 +29,7 @@ public class EndScene : MonoBehaviour {
       // Fades the screen to black over 1 s and stops encounters during the exit.
       ui.blk.CrossFadeAlpha(1, 1, false);
       c.GetComponent<Player_Story>().canEncounter = false;
-      StartCoroutine(X());
+      StartCoroutine(ShowLoadingScreen());
     }
   }
 
@@ -37,7 +37,7 @@ public class EndScene : MonoBehaviour {
   /// Waits out the 1 s fade, saves the target level, then shows the loading screen. Levels outside
   /// 1–4 leave its sceneName unchanged.
   /// </summary>
-  IEnumerator X() {
+  IEnumerator ShowLoadingScreen() {
     yield return new WaitForSeconds(1);
     PlayerPrefs.SetInt("Scene", LevelToLoad);
     LoadGO.SetActive(true);

@@ -8,7 +8,7 @@ public class GyaradosMove : MonoBehaviour {
 	public bool b;
 	private float dir;
 	private int count;
-	private float VBGH= -90;
+	private float heading= -90;
 	void OnEnable()
 	{
 		// First turn comes after 3 s, later ones every 5 s.
@@ -30,20 +30,20 @@ public class GyaradosMove : MonoBehaviour {
 		yield return new WaitForSeconds (t);
 		// Each turn targets a further 90 degrees, so the heading steps -180, -270, -360 around the
 		// y axis.
-		VBGH-= 90;
-		C ();
+		heading-= 90;
+		Turn ();
 	}
 
-	private void C()
+	private void Turn()
 	{
-		dir = VBGH;
+		dir = heading;
 		b = true;
 		// Turning lasts two seconds, so Slerp may stop before reaching the target angle.
-		Invoke ("XXXV", 2);
+		Invoke ("StopTurning", 2);
 		StartCoroutine (RandomMovement (5));
 	}
 
-	private void XXXV()
+	private void StopTurning()
 	{
 		b = false;
 	}

@@ -160,7 +160,7 @@ public class IslandGeneratorGUI : MonoBehaviour {
 
     public void LoadOffline()
     {
-        StartCoroutine(C());
+        StartCoroutine(GenerateIsland());
     }
 
     public void LoadOnline()
@@ -177,7 +177,7 @@ public class IslandGeneratorGUI : MonoBehaviour {
 		
 	}
 
-    IEnumerator C()
+    IEnumerator GenerateIsland()
     {
         blk.gameObject.SetActive(true);
         // The alpha is snapped to 0, then faded to black over 1 s before generation.
@@ -197,10 +197,10 @@ public class IslandGeneratorGUI : MonoBehaviour {
 
     public void Menu()
     {
-        StartCoroutine(I());
+        StartCoroutine(LeaveForMenu());
     }
 
-    IEnumerator I()
+    IEnumerator LeaveForMenu()
     {
 
         blk.CrossFadeAlpha(1f, 1f, false);

@@ -81,14 +81,14 @@ public class One : MonoBehaviour {
 
     /// <summary>
     /// This starts the encounter: the letterbox bars fade in, the rival appears, the joystick is
-    /// taken away and C runs the chase.
+    /// taken away and Chase runs the chase.
     /// </summary>
     IEnumerator X(){
     	top.CrossFadeAlpha(1f,1f,false);
     	bottom.CrossFadeAlpha(1f,1f,false);
     	Gary.SetActive(true);
     	joystick.SetActive(false);
-    	StartCoroutine("C");
+    	StartCoroutine("Chase");
     	yield return new WaitForSeconds(2f);
     	// The rival's collider stays a trigger for the first 2 seconds, then turns solid.
     	Gary.GetComponent<CapsuleCollider>().isTrigger = false;
@@ -118,7 +118,7 @@ public class One : MonoBehaviour {
     /// The rival follows the player every frame until chase becomes false, which S does. The battle
     /// set-up only runs after that.
     /// </summary>
-    IEnumerator C(){
+    IEnumerator Chase(){
     	NavMeshAgent agent = Gary.GetComponent<NavMeshAgent>();
     	Transform player_ = player.transform;
     	Transform spot = Gary.transform.Find("Spot");
@@ -127,8 +127,8 @@ public class One : MonoBehaviour {
     	rc.enabled = false;
     	fc.Stop();
     	CC.gameObject.SetActive(true);
-    	// C_ is called by name after 4 seconds, so renaming it silently drops the rival's line.
-    	Invoke("C_",4f);
+    	// SayRivalLine is called by name after 4 seconds, so renaming it silently drops the rival's line.
+    	Invoke("SayRivalLine",4f);
     	while (chase){
     		agent.SetDestination(player_.position);
 	       	// The camera aims at a point holding only Spot's x, with y and z at 0, not at Spot
@@ -180,14 +180,14 @@ public class One : MonoBehaviour {
     }
 
     /// <summary>
-    /// C polls chase once per frame, so the loop ends on the frame after this sets it.
+    /// Chase polls chase once per frame, so the loop ends on the frame after this sets it.
     /// </summary>
     IEnumerator S(){
     	chase = false;
     	yield return null;
     }
 
-    void C_(){CC.text = "Rival : Let's see what you got!";}
+    void SayRivalLine(){CC.text = "Rival : Let's see what you got!";}
 
     #region ATTACK
     [Header("MOVELIST")]

@@ -96,7 +96,7 @@ public class PokemonMovement : MonoBehaviour {
         {
             int time = Random.Range(3, 7);
             move = !move;
-            StartCoroutine(X(time));
+            StartCoroutine(MoveAfter(time));
 
             if (move)
             {
@@ -123,7 +123,7 @@ public class PokemonMovement : MonoBehaviour {
         }
     }
 
-    IEnumerator X (int s)
+    IEnumerator MoveAfter(int s)
     {
         yield return new WaitForSeconds(s);
         Move();

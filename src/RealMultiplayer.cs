@@ -46,7 +46,7 @@ public class RealMultiplayer : Photon.MonoBehaviour {
             {
                 // Starts at once and repeats every 30 seconds; each wave spreads its three spawns
                 // over 20 seconds, so waves never overlap.
-                InvokeRepeating("X", 0f, 30);
+                InvokeRepeating("SpawnWave", 0f, 30);
             }
         
         Spawn();
@@ -61,7 +61,7 @@ public class RealMultiplayer : Photon.MonoBehaviour {
 
     }
 
-    void X()
+    void SpawnWave()
     {
         StartCoroutine(SpawnMonsters());
     }

@@ -21,7 +21,7 @@ public class ScreenOne : MonoBehaviour {
 
     void OnEnable()
     {
-        StartCoroutine(V());
+        StartCoroutine(ShowGuy());
     }
 
     // Update is called once per frame
@@ -38,7 +38,7 @@ public class ScreenOne : MonoBehaviour {
     /// Restarts on every enable. After 5 s guyAnim shows at its Awake position for 20 s, hides for
     /// 20 s, shows again for 10 s, then hides.
     /// </summary>
-    IEnumerator V()
+    IEnumerator ShowGuy()
     {
         yield return new WaitForSeconds(5f);
         guyAnim.SetActive(true);

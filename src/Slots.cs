@@ -12,10 +12,10 @@ public class Slots : MonoBehaviour {
         p = GetComponent<Player_Story>();
         // Polls every 0.8 s from the start, copying each party slot's saved health from the key
         // made of the slot value plus "Health".
-        InvokeRepeating("R", 0f, 0.8f);
+        InvokeRepeating("ReadHealth", 0f, 0.8f);
 	}
 	
-    void R()
+    void ReadHealth()
     {
         Slot1Health = ZPlayerPrefs.GetFloat(p.Slot1 + "Health");
         Slot2Health = ZPlayerPrefs.GetFloat(p.Slot2 + "Health");

@@ -181,14 +181,14 @@ public class TownMusic : MonoBehaviour
 			// This runs for every case, None included, so entering a None zone still fades and
 			// restarts the current clip.
 			a.loop = true;						
-			StartCoroutine(I());
+			StartCoroutine(ChangeMusic());
 		}
 	}
 	/// <summary>
 	/// fadeIn starts 0.3 s after fadeOut. The banner is hidden 2.1 s after entry, whether or not it
 	/// was shown.
 	/// </summary>
-	IEnumerator I()
+	IEnumerator ChangeMusic()
 	{
 		StartCoroutine(fadeOut());
 		yield return new WaitForSeconds(0.3f);

@@ -26,11 +26,11 @@ public class TurnOff : MonoBehaviour {
 	}
 	void OnEnable() 
 	{
-		StartCoroutine(X());
+		StartCoroutine(Expire());
 	}
 
 
-	IEnumerator X()
+	IEnumerator Expire()
 	{
 		yield return new WaitForSeconds(seconds);
 		if(CurrentScene == Scene.Battle)

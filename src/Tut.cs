@@ -29,16 +29,16 @@ public class Tut : MonoBehaviour
 		StartCoroutine (IntroDialogue ());				
 		// Every 3 seconds, starting 15 seconds in, the creature plays its "One" trigger and
 		// returns to idle one second later.
-		InvokeRepeating("V", 15,3);		
+		InvokeRepeating("Taunt", 15,3);		
 	}
 
-	void V()
+	void Taunt()
 	{
 		SquirAnim.SetTrigger ("One");	
-		Invoke ("Z", 1);
+		Invoke ("BackToIdle", 1);
 	}
 
-	void Z()
+	void BackToIdle()
 	{
 		SquirAnim.SetBool ("Idle", true);
 	}
