@@ -25,7 +25,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 	private readonly PerlinNoiseChunk3D caveNoise = new PerlinNoiseChunk3D(0.05f);
 
 	int u = 0;
-	int uu = 0;
+	int spotCount = 0;
 
 	Scene scene;
 
@@ -128,15 +128,15 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 
 						int r = UnityEngine.Random.Range(0, trees.Length);
 						var tree = trees[r];
-						Vector3 oo = new Vector3(x, y, z);
+						Vector3 spot = new Vector3(x, y, z);
 
 						var index = new Vector3i(x, y, z);
 
-						uu++;
+						spotCount++;
 						// Keys are "1".."N" for spots, with the tree index under "T" plus the
 						// spot's string, e.g. "T(3.0, 12.0, 7.0)". Receivers rebuild that key from
 						// the received Vector3.
-						ExitGames.Client.Photon.Hashtable p = new ExitGames.Client.Photon.Hashtable() { {uu.ToString(), oo }, { "TotalOccurances", uu }, { "T"+oo.ToString(), r } };
+						ExitGames.Client.Photon.Hashtable p = new ExitGames.Client.Photon.Hashtable() { {spotCount.ToString(), spot }, { "TotalOccurances", spotCount }, { "T"+spot.ToString(), r } };
 						PhotonNetwork.room.SetCustomProperties(p);
 
 						if (map.GetBlock(index).block != dirt)
@@ -248,7 +248,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
             PhotonNetwork.room.customProperties.Clear();
 
             u = 0;
-            uu = 0;
+            spotCount = 0;
 
 
             GenerateTerrain(_map);

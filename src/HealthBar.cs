@@ -15,7 +15,7 @@ public class HealthBar : MonoBehaviour {
 	}
 	One ml;
 	Three ml3;
-	private MoveList ml3ml;
+	private MoveList moveList;
 	BattleMoveList ML;
 	Canvas canv;
 	Player_Story pl;
@@ -73,7 +73,7 @@ public class HealthBar : MonoBehaviour {
 		if ((Option == T.Enemy) && sceneName == "1")
 			FindObjectOfType<One> ().EnemyBar = this;
 		if (sceneName == "3")
-			ml3ml = FindObjectOfType<MoveList>();
+			moveList = FindObjectOfType<MoveList>();
 	}
 
 
@@ -91,11 +91,11 @@ public class HealthBar : MonoBehaviour {
 		}
 		if (sceneName == "3") {
 			if (Option == T.Mine) {
-				HealthText.text = ml3ml.Stat_.currentVal + "/" + ml3ml.Stat_.maxVal;
-				LevelText.text = " Lvl : " + ml3ml.currentPokemonClass.Level;
+				HealthText.text = moveList.Stat_.currentVal + "/" + moveList.Stat_.maxVal;
+				LevelText.text = " Lvl : " + moveList.currentPokemonClass.Level;
 			} else if (Option == T.Enemy) {
-				HealthText.text = ml3ml.Stat_.currentVal_e + "/" + ml3ml.Stat_.maxVal_e;
-				LevelText.text = " Lvl : " + ml3ml.CurrentEnemyPokemonClass.Level;
+				HealthText.text = moveList.Stat_.currentVal_e + "/" + moveList.Stat_.maxVal_e;
+				LevelText.text = " Lvl : " + moveList.CurrentEnemyPokemonClass.Level;
 			}
 		}
 		if (sceneName == "Multicraft") {
