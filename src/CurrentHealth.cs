@@ -29,8 +29,7 @@ public class CurrentHealth : MonoBehaviour {
     // Without an assigned HitPrefab, one "Attacked" resource is created per creature and kept
     // hidden until BodyDamage shows it.
     if (HitPrefab == null) {
-      GameObject Koala = (GameObject)(Instantiate(Resources.Load("Attacked"), transform.position, transform.rotation));
-      HitPrefab = Koala;
+      HitPrefab = (GameObject)Instantiate(Resources.Load("Attacked"), transform.position, transform.rotation);
       HitPrefab.SetActive(false);
     }
     else if (HitPrefab.activeInHierarchy) {
@@ -109,12 +108,12 @@ public class CurrentHealth : MonoBehaviour {
   public void Subtract(float amt) {
     currentHealth -= Mathf.Round(amt);
     ZPlayerPrefs.SetFloat(transform.name + "Health", currentHealth);
-    float sss = ZPlayerPrefs.GetFloat(transform.name + "Health");
+    float savedHealth = ZPlayerPrefs.GetFloat(transform.name + "Health");
     // Any result at or below zero is saved as -100, e.g. 10 - 12 = -2 is saved as -100. In memory
     // currentHealth stays -2.
-    if (sss <= 0) {
-      sss = -100f;
-      ZPlayerPrefs.SetFloat(transform.name + "Health", sss);
+    if (savedHealth <= 0) {
+      savedHealth = -100f;
+      ZPlayerPrefs.SetFloat(transform.name + "Health", savedHealth);
     }
   }
 
