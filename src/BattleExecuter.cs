@@ -2213,7 +2213,7 @@ public class BattleExecuter : MonoBehaviour {
 		// Worked numbers: level 5 gives (10+10)/250 = 0.08. With Attack/Defense = 2 and Base 90
 		// that is 0.08*2*90+2 = 16.4. A neutral non-stab hit uses 0.85, so 16.4*0.85 = 13.94
 		// rounds to 14.
-		float OP = (LEVEL * ATTACK * (float)Base) + 2;
+		float OP = (LEVEL * ATTACK * Base) + 2;
 
 		float stab = 1f;
 

@@ -257,7 +257,7 @@ public class BattleMoveList : Photon.MonoBehaviour
  /// </summary>
  public IEnumerator EnemyAttack(int seconds)
  {
-  yield return new WaitForSeconds((float)seconds);
+  yield return new WaitForSeconds(seconds);
   // A fainted enemy gets no reply move. Its faint (Die(2)) was already started by HealthDealer
   // through CheckHealth(2) when the damage landed.
   if(E.enemyCH.currentHealth <= 0)
@@ -266,7 +266,7 @@ public class BattleMoveList : Photon.MonoBehaviour
   else
   {
    EnemyUseMove();
-   yield return new WaitForSeconds((float)seconds);
+   yield return new WaitForSeconds(seconds);
    // Clears the message before CheckHealth(1) so a later message does not show stale text.
    bttleTxt.text = string.Empty;
    E.CheckHealth(1);

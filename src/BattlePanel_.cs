@@ -125,7 +125,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 	/// them. An id outside 1 to 4 publishes Ready with no CurrentMove.
 	/// </summary>
 	public void Fight(int id){
-		Hashtable h = new Hashtable {{ "Ready", (bool)true } };
+		Hashtable h = new Hashtable {{ "Ready", true } };
 
 		switch (id)
 		{
@@ -242,7 +242,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 					}
 					// The opponent is sent the potion's fixed amount, not the capped gain.
 					mL.EnemyPV.RPC ("RestoreEnemyHealth", mL.EnemyPV.owner, 10f);
-					Hashtable h = new Hashtable { { "Ready", (bool)true },{ "Potion", (bool)true } };
+					Hashtable h = new Hashtable { { "Ready", true },{ "Potion", true } };
 					PhotonNetwork.player.SetCustomProperties (h);
 					mL.StartCoroutine (mL.AfterRestore ());
 					Close ();
@@ -269,7 +269,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 						ZPlayerPrefs.SetFloat (pl.currentPokemon + "Health", mx);
 					}
 					mL.EnemyPV.RPC ("RestoreEnemyHealth", mL.EnemyPV.owner, 20f);
-					Hashtable h = new Hashtable { { "Ready", (bool)true },{ "Potion", (bool)true } };
+					Hashtable h = new Hashtable { { "Ready", true },{ "Potion", true } };
 					PhotonNetwork.player.SetCustomProperties (h);
 					mL.StartCoroutine (mL.AfterRestore ());
 					Close();
@@ -296,7 +296,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 						ZPlayerPrefs.SetFloat (pl.currentPokemon + "Health", mx);
 					}
 					mL.EnemyPV.RPC ("RestoreEnemyHealth", mL.EnemyPV.owner, 50f);
-					Hashtable h = new Hashtable { { "Ready", (bool)true },{ "Potion", (bool)true } };
+					Hashtable h = new Hashtable { { "Ready", true },{ "Potion", true } };
 					PhotonNetwork.player.SetCustomProperties (h);
 					mL.StartCoroutine (mL.AfterRestore ());
 					Close ();
@@ -321,7 +321,7 @@ public class BattlePanel_ : Photon.MonoBehaviour {
 						ZPlayerPrefs.SetFloat (pl.currentPokemon + "Health", mx);
 					}
 					mL.EnemyPV.RPC ("RestoreEnemyHealth", mL.EnemyPV.owner, mx);
-					Hashtable h = new Hashtable { { "Ready", (bool)true },{ "Potion", (bool)true } };
+					Hashtable h = new Hashtable { { "Ready", true },{ "Potion", true } };
 					PhotonNetwork.player.SetCustomProperties (h);
 					mL.StartCoroutine (mL.AfterRestore ());
 					Close ();

@@ -684,12 +684,12 @@ public class NewAnim : MonoBehaviour {
 		StartCoroutine(CamZoomIn());
 
 		ui.script.text = "";
-		GameObject soundEffect = Instantiate(soundWave, gyarSpawn.position, Quaternion.Euler(0.0f,0.0f,-50.0f)) as GameObject;
+		GameObject soundEffect = Instantiate(soundWave, gyarSpawn.position, Quaternion.Euler(0.0f,0.0f,-50.0f));
 		Destroy(soundEffect, 3.0f);
 		GyarCry();
 
 		yield return new WaitForSeconds(0.5f);
-		GameObject soundEffect2 = Instantiate(soundWave, gyarSpawn.position, Quaternion.Euler(0.0f,0.0f,-50.0f)) as GameObject;
+		GameObject soundEffect2 = Instantiate(soundWave, gyarSpawn.position, Quaternion.Euler(0.0f,0.0f,-50.0f));
 		Destroy(soundEffect2, 3.0f);
 
 		StartCoroutine(Continue6());
@@ -829,7 +829,7 @@ public class NewAnim : MonoBehaviour {
 		fp.anim.Play("SelfBallThrow",-1,0.0f);
 		yield return new WaitForSeconds(0.8f);
 
-		GameObject g = Instantiate(na.ball, spot.position, spot.rotation) as GameObject;
+		GameObject g = Instantiate(na.ball, spot.position, spot.rotation);
 		Rigidbody r = g.GetComponent<Rigidbody>(); 
 		// The force is scaled by the frame time of the frame that spawns the ball. At 60 fps this
 		// is about 633 units, and a slower frame throws harder.
@@ -1028,7 +1028,7 @@ public class NewAnim : MonoBehaviour {
 		yield return new WaitForSeconds(5.0f);
 
 		shootSpot.LookAt(markTarget.transform.position);
-		GameObject g = Instantiate(charge, shootSpot.position, shootSpot.rotation) as GameObject;
+		GameObject g = Instantiate(charge, shootSpot.position, shootSpot.rotation);
 		g.transform.localScale = new Vector3(2.0f,2.0f,2.0f);
 		GyarCry();
 

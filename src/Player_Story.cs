@@ -1453,10 +1453,10 @@ public class Player_Story : MonoBehaviour
         this.ML.MyBar = this.currentPokemonGO.GetComponentInChildren<HealthBar>();
         this.ML.Stat_.bar = this.ML.MyBar.Bar;
         this.ML.Stat_.xpBar = this.ML.MyBar.XPBar;
-        this.ML.Stat_.XP((float)component.curXP, (float)component.maxXP);
+        this.ML.Stat_.XP(component.curXP, component.maxXP);
         // The bar shows the saved health for this species, not the component's live value, so the
         // saved value must be up to date before a switch.
-        this.ML.Stat_.CH_CURRENT(ZPlayerPrefs.GetFloat(this.currentPokemon + "Health"), (float)this.currentPokemonGO.GetComponent<CurrentHealth>().maxHealth);
+        this.ML.Stat_.CH_CURRENT(ZPlayerPrefs.GetFloat(this.currentPokemon + "Health"), this.currentPokemonGO.GetComponent<CurrentHealth>().maxHealth);
         if (this.ML.MyBar.XPText.gameObject.activeInHierarchy)
         {
             this.ML.MyBar.XPText.gameObject.SetActive(false);
@@ -1678,12 +1678,12 @@ public class Player_Story : MonoBehaviour
         int num;
         // At full health this term equals max, and at 0 health it equals 3·max. For example, max
         // 30 and current 30 gives 90 − 60 = 30.
-        float maxHealth = 3f * (float)this.ML.CurrentEnemyPokemonClass.maxHealth - 2f * this.E.enemyCH.currentHealth;
+        float maxHealth = 3f * this.ML.CurrentEnemyPokemonClass.maxHealth - 2f * this.E.enemyCH.currentHealth;
         float single = maxHealth * this.Rate() * this.Ball(b);
         // Worked example with max 30, full health, Rate 255 and Ball 1: 30·255·1 / 90 = 85. If
         // Rate or Ball returns 0, this value is 0, the threshold below becomes 0, and every draw
         // is at least 0, so the throw always misses.
-        float single1 = single / (3f * (float)this.ML.CurrentEnemyPokemonClass.maxHealth);
+        float single1 = single / (3f * this.ML.CurrentEnemyPokemonClass.maxHealth);
         // For a = 85: 1.671168E+07 / 85 = 196608, whose fourth root is about 21.06. That gives a
         // threshold of about 49790, so each draw passes about 76% of the time. All four pass about
         // 33% of the time.
@@ -1693,19 +1693,19 @@ public class Player_Story : MonoBehaviour
         {
             num = 1;
         }
-        else if (Mathf.RoundToInt((float)Random.Range(0, 65535)) >= single2)
+        else if (Mathf.RoundToInt(Random.Range(0, 65535)) >= single2)
         {
             num = 0;
         }
-        else if (Mathf.RoundToInt((float)Random.Range(0, 65535)) >= single2)
+        else if (Mathf.RoundToInt(Random.Range(0, 65535)) >= single2)
         {
             num = 0;
         }
-        else if (Mathf.RoundToInt((float)Random.Range(0, 65535)) >= single2)
+        else if (Mathf.RoundToInt(Random.Range(0, 65535)) >= single2)
         {
             num = 0;
         }
-        else if (Mathf.RoundToInt((float)Random.Range(0, 65535)) >= single2)
+        else if (Mathf.RoundToInt(Random.Range(0, 65535)) >= single2)
         {
             num = 0;
         }

@@ -59,7 +59,7 @@ public class PxBall : MonoBehaviour
             GameObject watereffect = FindObjectOfType<NewAssets1>().waterImpact;
             NewAssets1 assets = FindObjectOfType<NewAssets1>();
             assets.Play(assets.watrspl);
-            GameObject k = (GameObject)Instantiate(watereffect, transform.position, Quaternion.identity);
+            GameObject k = Instantiate(watereffect, transform.position, Quaternion.identity);
             Destroy(k, 3f);
             bxc.enabled = false;
         }
