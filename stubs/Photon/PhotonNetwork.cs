@@ -1002,7 +1002,7 @@ public static class PhotonNetwork
         GameObject go;
         try
         {
-            go = (GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
+            go = UnityEngine.Object.Instantiate(prefab, position, rotation);
         }
         finally
         {

@@ -147,7 +147,7 @@ public struct PhotonMessageInfo
         photonView = view;
     }
 
-    public double timestamp { get { return (double)(uint)timeInt / 1000.0; } }
+    public double timestamp { get { return (uint)timeInt / 1000.0; } }
 
     public override string ToString()
     {
