@@ -81,8 +81,8 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 	private void GenerateTerrain(Map map) {
 		// Only whole 32-block chunks are built: 128 gives 4 per axis, and any remainder is
 		// ignored. Layers 0 and 1 cover heights 0–63, above TERRAIN_HEIGHT.
-		int xchunks = sizeX / 32;
-		int zchunks = sizeZ / 32;
+		int xchunks = sizeX / Chunk.SIZE;
+		int zchunks = sizeZ / Chunk.SIZE;
 		for(int z = 0; z < zchunks; ++z)
 			for (int x = 0; x < xchunks; ++x) {
 				GenerateTerrain(map, x, 0, z);
@@ -94,7 +94,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 		var chunk = map.GetChunkInstance(cx, cy, cz);
 		var origin = new Vector3i(cx, cy, cz).Mul(Chunk.SIZE);
 		caveNoise.Compute(origin);
-		for(int i = 0; i < 32 * 32 * 32; ++i) {
+		for(int i = 0; i < Chunk.SIZE * Chunk.SIZE * Chunk.SIZE; ++i) {
 			int y = origin.y + BlockIndex.GetY(i);
 			// Noise values of 0.30 or less stay empty and form caves.
 			if (y < TERRAIN_HEIGHT && caveNoise.Get01(i) > 0.30f)
@@ -160,7 +160,7 @@ public class FlatMapGenerator : Photon.MonoBehaviour {
 	private void GeneratePlants(Chunk chunk) {
 		var map = Map.instance;
 		var lightmap = SunLightmap.instance;
-		for(int i = 0; i < 32 * 32 * 32; ++i) {
+		for(int i = 0; i < Chunk.SIZE * Chunk.SIZE * Chunk.SIZE; ++i) {
 			var index = ChunkBlockIndex.AddY(chunk.index, i);
 			if (chunk.blocks[i].block != dirt)
 				continue;
