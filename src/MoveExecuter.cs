@@ -368,7 +368,7 @@ public class MoveExecuter : MonoBehaviour {
 				}
 				else if(T == PokemonType.Rock || T == PokemonType.Bug || T == PokemonType.Dark)
 				{
-					HealthDealer("Enemy", Mathf.RoundToInt(p4 * M0_5));
+					HealthDealer("Me", Mathf.RoundToInt(p4 * M0_5));
 				}
 				break;
 			}
