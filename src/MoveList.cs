@@ -212,14 +212,13 @@ public class MoveList : MonoBehaviour {
         }
     }
     /// <summary>
-    /// CheckPokemon runs first, so types and moves follow the old currentPokemon, or the saved
-    /// "Slot1" value when none is set, not the name passed in here.
+    /// The name is stored before CheckPokemon runs, so types and moves follow the creature passed in.
     /// </summary>
     public void ChangeCurrentPokemon(string n, GameObject go)
     {
 
-        CheckPokemon();
         currentPokemon = n;
+        CheckPokemon();
         currentPokemonGO = go;
         currentPokemonClass = go.GetComponent<Pokemon>();
         cH = go.GetComponent<CurrentHealth>();
@@ -233,13 +232,13 @@ public class MoveList : MonoBehaviour {
         Stat_.CH(currentPokemonGO.GetComponent<CurrentHealth>().maxHealth);
     }
     /// <summary>
-    /// Also runs CheckEnemyPokemon before the new name is stored, so enemy types and moves come
-    /// from the previous enemy.
+    /// Also runs CheckEnemyPokemon after the new name is stored, so enemy types and moves follow the
+    /// new enemy.
     /// </summary>
     public void ChangeCurrentE_Pokemon(string n, GameObject i)
     {
-        CheckEnemyPokemon();
         CurrentEnemyPokemon = n;
+        CheckEnemyPokemon();
         CurrentEnemyPokemonGO = i;
         CurrentEnemyPokemonClass = i.GetComponent<EnemyPokemon>();
         CurrentEnemyPokemonClass.Level = EnemyLevel;

@@ -291,10 +291,9 @@ static class TutorialScenes
 		three.bttleChar = Creature("Charmander", ft, new Vector3(-2, 0, 0), false, dead);
 		three.bttleSquir = Creature("Squirtle", ft, new Vector3(-2, 0, 0), false, dead);
 		three.bttleBulb = Creature("Bulbasaur", ft, new Vector3(-2, 0, 0), false, dead);
-		// The thief's creature is the battle's inspector-set enemy: MoveList's current enemy and the executer's
-		// enemy animator (ChangeCurrentE_Pokemon reads the types of the enemy already set).
+		// The thief's creature is the battle's inspector-set enemy: MoveList's enemy object and the executer's
+		// enemy animator (Three names it "Grimer" when the fight starts).
 		var grimer = Creature("Grimer", ft, new Vector3(2, 0, 0), true, dead, true);
-		ml.CurrentEnemyPokemon = "Grimer";
 		ml.CurrentEnemyPokemonGO = grimer;
 		ml.CurrentEnemyPokemonClass = grimer.GetComponent<EnemyPokemon>();
 		ex.currentEnemyAnimation = grimer.GetComponent<Animator>();
