@@ -34,14 +34,13 @@ public class Onix : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Outer bounds are exclusive: levels 1 and 18 and above set nothing, and EnemyMoveChecker is
-	/// not called here.
+	/// Levels 18 and above set nothing, and EnemyMoveChecker is not called here.
 	/// </summary>
 	void CheckEnemyMoves()
 	{
 		
 		
-		if(ml.EnemyLevel > 1 && ml.EnemyLevel <= 5)
+		if(ml.EnemyLevel >= 1 && ml.EnemyLevel <= 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = string.Empty;

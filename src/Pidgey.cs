@@ -48,13 +48,13 @@ public class Pidgey: MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Exclusive outer bounds: levels 1 and 18 and above leave the enemy moves unchanged.
+	/// Levels 18 and above leave the enemy moves unchanged.
 	/// </summary>
 	void CheckEnemyMoves()
 	{
 
 		
-		if(ml.EnemyLevel > 1 && ml.EnemyLevel <= 5)
+		if(ml.EnemyLevel >= 1 && ml.EnemyLevel <= 5)
 		{
 			ml.EnemyMove1 = "Tackle";
 			ml.EnemyMove2 = string.Empty;
