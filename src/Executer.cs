@@ -278,12 +278,11 @@ public class Executer : MonoBehaviour {
 				Base = 15;
 				p.currentPokemonGO.SendMessage("Tackle");
 				break;
-			// Teleport sets neither MyHitType nor Base. The damage step after the switch still
-			// runs, so it reuses whatever values the previous move left. The same happens for any
-			// move string not listed here.
+			// Teleport sets neither MyHitType nor Base and leaves before the damage step. Any
+			// move string not listed here still reaches it with the previous move's values.
 			case "Teleport":
 				p.StartCoroutine(p.Ran());
-				break;
+				return;
 			case "Solar Beam":
 				MyHitType = PokemonType.Grass;
 				Base = 120;
@@ -649,7 +648,7 @@ public class Executer : MonoBehaviour {
 				break;	
 			case "Teleport":
 				p.StartCoroutine(p.Ran());	
-				break;
+				return;
 			case "Solar Beam":
 				EnemyHitType = PokemonType.Grass;
 				EnemyBase = 120;

@@ -191,6 +191,20 @@ public class StoryBattleTests
 	}
 
 	[Fact]
+	public void Teleport_LeavesTheBattleWithoutHittingTheEnemy()
+	{
+		Host.Reset();
+		FreshSave();
+		Member(1, "Abra", 5);
+		Wild();
+		float enemyHealth = E.enemyCH.currentHealth;
+		Click("Fight1");
+		Assert.Equal(enemyHealth, E.enemyCH.currentHealth);
+		Host.RunSeconds(2.5f);
+		Assert.False(Active("BattlePanel"));
+	}
+
+	[Fact]
 	public void FaintedParty_LosesAndReturnsToTheMenu()
 	{
 		Host.Reset();
