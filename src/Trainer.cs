@@ -127,7 +127,7 @@ public class Trainer : MonoBehaviour
 			else
 				ml.CurrentEnemyPokemon = EnemySlot1;
 
-			// Only Brock and Misty set banner text, image and music and hide the slides again.
+			// Only Brock and Misty set banner text, image and music; other leaders hide the slides at once.
 			if(GymLeader)
 			{
 				yield return new WaitForSeconds(1);
@@ -154,6 +154,10 @@ public class Trainer : MonoBehaviour
 						M.BackGroundAudio.Play();
 						yield return new WaitForSeconds(3.8f);
 
+						ui.TopSlide.SetActive(false);ui.BottomSlide.SetActive(false);
+					break;
+
+					default:
 						ui.TopSlide.SetActive(false);ui.BottomSlide.SetActive(false);
 					break;
 				}

@@ -289,6 +289,19 @@ public class StoryBattleTests
 		Assert.Contains("[text] BadgeWinnerText: You earned the Rock Badge!", Host.Lines);
 	}
 
+	[Fact]
+	public void GymLeaderWithNoBanner_HidesTheSlidesForTheBattle()
+	{
+		Host.Reset();
+		FreshSave();
+		Member(1, "Geodude", 15);
+		Load("Outside");
+		Host.Find("Brock").GetComponent<Trainer>().LeaderName = Trainer.Leader.Erika;
+		Host.Find("Player").transform.position = new Vector3(-47, 0.5f, 0);
+		Assert.True(Host.RunUntil(() => Host.Find("BattlePanel").activeInHierarchy, 60 * 15));
+		Assert.False(Active("TopSlide") || Active("BottomSlide"));
+	}
+
 	// ---- rules ----
 
 	// The player's move (any move the executer knows) against an enemy of the given types; returns the damage.
